@@ -1,0 +1,10 @@
+internal sealed partial class SharedState
+{
+	/// <summary>
+	/// These fields are static, so each value is shared across the process, and both start empty
+	/// rather than null.
+	/// </summary>
+	public static string LastInput = string.Empty;
+
+	public static string LastOutput = string.Empty;
+}
