@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Text.RegularExpressions;
 
-using MoneyMEMO.Operations;
 using MoneyMEMO.Dialogs;
 using MoneyMEMO.Properties;
 
@@ -382,7 +381,7 @@ namespace MoneyMEMO
 			this.toolStripSplitButtonCalc.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.toolStripMenuItemCalcWhole,
 				this.toolStripMenuItemCalcPart});
-			this.toolStripSplitButtonCalc.Image = global::MoneyMEMO.Properties.Resources.Calc16;
+			this.toolStripSplitButtonCalc.Image = global::Resources2.dn();
 			this.toolStripSplitButtonCalc.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripSplitButtonCalc.Name = "toolStripSplitButtonCalc";
 			this.toolStripSplitButtonCalc.Size = new System.Drawing.Size(32, 20);
@@ -927,7 +926,7 @@ namespace MoneyMEMO
 				this.toolStripSeparatorAboutAndSuchSofts,
 				this.toolStripMenuItemSuchSofts,
 				this.toolStripMenuItemFenlelio});
-			this.toolStripSplitButtonAbout.Image = global::MoneyMEMO.Properties.Resources.MoneyMEMO48;
+			this.toolStripSplitButtonAbout.Image = global::Resources2.dv();
 			this.toolStripSplitButtonAbout.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripSplitButtonAbout.Name = "toolStripSplitButtonAbout";
 			this.toolStripSplitButtonAbout.Size = new System.Drawing.Size(64, 69);
@@ -963,7 +962,7 @@ namespace MoneyMEMO
 			// 
 			// toolStripButtonNew
 			// 
-			this.toolStripButtonNew.Image = global::MoneyMEMO.Properties.Resources.New;
+			this.toolStripButtonNew.Image = global::Resources2.dw();
 			this.toolStripButtonNew.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonNew.Name = "toolStripButtonNew";
 			this.toolStripButtonNew.Size = new System.Drawing.Size(52, 69);
@@ -976,7 +975,7 @@ namespace MoneyMEMO
 			this.toolStripDropDownButtonInput.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.toolStripMenuItemInputFromFile,
 				this.toolStripMenuItemInputFromClipboard});
-			this.toolStripDropDownButtonInput.Image = global::MoneyMEMO.Properties.Resources.Open;
+			this.toolStripDropDownButtonInput.Image = global::Resources2.dx();
 			this.toolStripDropDownButtonInput.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButtonInput.Name = "toolStripDropDownButtonInput";
 			this.toolStripDropDownButtonInput.Size = new System.Drawing.Size(61, 69);
@@ -1002,7 +1001,7 @@ namespace MoneyMEMO
 			this.toolStripDropDownButtonOutput.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.toolStripMenuItemOutputToFile,
 				this.toolStripMenuItemOutputToClipboard});
-			this.toolStripDropDownButtonOutput.Image = global::MoneyMEMO.Properties.Resources.Save;
+			this.toolStripDropDownButtonOutput.Image = global::Resources2.dz();
 			this.toolStripDropDownButtonOutput.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButtonOutput.Name = "toolStripDropDownButtonOutput";
 			this.toolStripDropDownButtonOutput.Size = new System.Drawing.Size(61, 69);
@@ -1031,7 +1030,7 @@ namespace MoneyMEMO
 			// toolStripButtonSearch
 			// 
 			this.toolStripButtonSearch.CheckOnClick = true;
-			this.toolStripButtonSearch.Image = global::MoneyMEMO.Properties.Resources.Search;
+			this.toolStripButtonSearch.Image = global::Resources2.ea();
 			this.toolStripButtonSearch.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonSearch.Name = "toolStripButtonSearch";
 			this.toolStripButtonSearch.Size = new System.Drawing.Size(52, 69);
@@ -1051,7 +1050,7 @@ namespace MoneyMEMO
 				this.toolStripMenuItemInsertDateAndTimeAndWeek,
 				this.toolStripSeparatorMultipleAndSelection,
 				this.toolStripMenuItemInsertFromCalender});
-			this.toolStripSplitButtonDateTime.Image = global::MoneyMEMO.Properties.Resources.DateTime;
+			this.toolStripSplitButtonDateTime.Image = global::Resources2.dp();
 			this.toolStripSplitButtonDateTime.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripSplitButtonDateTime.Name = "toolStripSplitButtonDateTime";
 			this.toolStripSplitButtonDateTime.Size = new System.Drawing.Size(64, 69);
@@ -1136,7 +1135,7 @@ namespace MoneyMEMO
 				this.toolStripMenuItemRecovery,
 				this.toolStripSeparatorRecoveryAndOpacityT,
 				this.toolStripMenuItemOpacity});
-			this.toolStripDropDownButtonEdit.Image = global::MoneyMEMO.Properties.Resources.Edit;
+			this.toolStripDropDownButtonEdit.Image = global::Resources2.dq();
 			this.toolStripDropDownButtonEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripDropDownButtonEdit.Name = "toolStripDropDownButtonEdit";
 			this.toolStripDropDownButtonEdit.Size = new System.Drawing.Size(61, 69);
@@ -1240,7 +1239,7 @@ namespace MoneyMEMO
 				this.toolStripMenuItemCalcPartT,
 				this.toolStripSeparatorSelectAndFile,
 				this.toolStripMenuItemCalcFile});
-			this.toolStripSplitButtonCalcT.Image = global::MoneyMEMO.Properties.Resources.Calc;
+			this.toolStripSplitButtonCalcT.Image = global::Resources2.dm();
 			this.toolStripSplitButtonCalcT.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripSplitButtonCalcT.Name = "toolStripSplitButtonCalcT";
 			this.toolStripSplitButtonCalcT.Size = new System.Drawing.Size(64, 69);
@@ -1281,7 +1280,7 @@ namespace MoneyMEMO
 			// 
 			// toolStripButtonOptions
 			// 
-			this.toolStripButtonOptions.Image = global::MoneyMEMO.Properties.Resources.Options;
+			this.toolStripButtonOptions.Image = global::Resources2.dy();
 			this.toolStripButtonOptions.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonOptions.Name = "toolStripButtonOptions";
 			this.toolStripButtonOptions.Size = new System.Drawing.Size(52, 69);
@@ -1329,7 +1328,7 @@ namespace MoneyMEMO
 			// toolStripButtonMatchCase
 			// 
 			this.toolStripButtonMatchCase.CheckOnClick = true;
-			this.toolStripButtonMatchCase.Image = global::MoneyMEMO.Properties.Resources.MatchCase;
+			this.toolStripButtonMatchCase.Image = global::Resources2.du();
 			this.toolStripButtonMatchCase.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.toolStripButtonMatchCase.Name = "toolStripButtonMatchCase";
 			this.toolStripButtonMatchCase.Size = new System.Drawing.Size(88, 22);
@@ -1344,7 +1343,7 @@ namespace MoneyMEMO
 			// toolStripLabelFindReport
 			// 
 			this.toolStripLabelFindReport.ForeColor = System.Drawing.Color.Red;
-			this.toolStripLabelFindReport.Image = global::MoneyMEMO.Properties.Resources.FindInfo;
+			this.toolStripLabelFindReport.Image = global::Resources2.dr();
 			this.toolStripLabelFindReport.Name = "toolStripLabelFindReport";
 			this.toolStripLabelFindReport.Size = new System.Drawing.Size(108, 22);
 			this.toolStripLabelFindReport.Text = "请输入查找内容";
@@ -1456,7 +1455,7 @@ namespace MoneyMEMO
 			// the balance.
 			double all = 0, pickUp = 0;								//收入(月余额)、支出(月支出)初始化
 			string text = richTextBoxMemo.Text;						//保存输入的文本这一正解结果
-			Regex Rplus = new Regex(Settings.Default.RegexPlus);	//匹配收入的正则
+			Regex Rplus = new Regex(SharedState.LastInput);	//匹配收入的正则
 			MatchCollection Mplus = Rplus.Matches(text);			//匹配后得到的收入内容的集合
 			int currIndex = richTextBoxMemo.SelectionStart;			//当前编辑位置
 			if (recolorAll)
@@ -1488,7 +1487,7 @@ namespace MoneyMEMO
 				all += Convert.ToDouble(MBasic[0].Value);			//将金额的数值加入到当月余额
 			}
 			//重着支出成<<<1000red，并统计
-			Regex Rminus = new Regex(Settings.Default.RegexMinus);	//匹配支出的正则
+			Regex Rminus = new Regex(SharedState.LastOutput);	//匹配支出的正则
 			MatchCollection Mminus = Rminus.Matches(text);			//匹配后得到的支出内容的集合
 			for (int i = 0; i < Mminus.Count; i++)					//对于每一个匹配到的支出
 			{
@@ -1545,7 +1544,7 @@ namespace MoneyMEMO
 		/// </summary>
 		private void toolStripMenuItemFenlelio_Click(object sender, System.EventArgs e)
 		{
-			navigate(Settings.Default.Fenlelio);
+			navigate(Settings.Default.Cupis);
 		}
 		/// <summary>
 		/// 用于创建新的记录
@@ -1560,7 +1559,7 @@ namespace MoneyMEMO
 		/// </summary>
 		private void toolStripMenuItemAbout_Click(object sender, System.EventArgs e)
 		{
-			new AboutBox().ShowDialog();
+			new AboutForm().ShowDialog();
 		}
 		/// <summary>
 		/// 设置程序参数
@@ -1595,7 +1594,7 @@ namespace MoneyMEMO
 			//是否启动口令对话框
 			if (Settings.Default.UsePassword)
 			{
-				new FormPassword().ShowDialog();
+				new PromptForm().ShowDialog();
 			}
 			//如果自动保存则加载上次保存的记录
 			if (Settings.Default.AutoSave)
@@ -1854,7 +1853,7 @@ namespace MoneyMEMO
 				if (richTextBoxMemo.SelectedText != "")
 				{
 					double pa, pp;
-					CalcOpts.calc(richTextBoxMemo.SelectedText, out pa, out pp);
+					SharedState.da(richTextBoxMemo.SelectedText, out pa, out pp);
 					toolStripStatusLabelResult.Text = "[选中区域] 收入：" + 
 						pa.ToString("0.00") + "元  支出：" + pp.ToString("0.00") + 
 						"元  余额：" + (pa - pp).ToString("0.00") + "元";
@@ -1870,15 +1869,15 @@ namespace MoneyMEMO
 		/// </summary>
 		private void toolStripMenuItemCalcPart_Click(object sender, System.EventArgs e)
 		{
-			// Text that contains the segment separator is opened in the segmented FormCalc view.
+			// Text that contains the segment separator is opened in the segmented ReportForm view.
 			// Otherwise the plain totals view is used.
 			if (richTextBoxMemo.SelectedText.IndexOf(Settings.Default.SepReSep) != -1) 
 			{
-				new FormCalc("选中区域统计结果", richTextBoxMemo.SelectedText, Settings.Default.SepReSep).ShowDialog();
+				new ReportForm("选中区域统计结果", richTextBoxMemo.SelectedText, Settings.Default.SepReSep).ShowDialog();
 			}
 			else 
 			{
-				new FormCalc("选中区域统计结果", richTextBoxMemo.SelectedText).ShowDialog();
+				new ReportForm("选中区域统计结果", richTextBoxMemo.SelectedText).ShowDialog();
 			}
 			richTextBoxMemo.Focus();
 		}
@@ -1889,11 +1888,11 @@ namespace MoneyMEMO
 		{
 			if (richTextBoxMemo.Text.IndexOf(Settings.Default.SepReSep) != -1) 
 			{
-				new FormCalc("全文统计结果", richTextBoxMemo.Text, Settings.Default.SepReSep).ShowDialog();
+				new ReportForm("全文统计结果", richTextBoxMemo.Text, Settings.Default.SepReSep).ShowDialog();
 			}
 			else 
 			{
-				new FormCalc("全文统计结果", richTextBoxMemo.Text).ShowDialog();
+				new ReportForm("全文统计结果", richTextBoxMemo.Text).ShowDialog();
 			}
 			richTextBoxMemo.Focus();
 		}
@@ -1907,22 +1906,22 @@ namespace MoneyMEMO
 			{
 				if (richTextBoxMemo.Text.IndexOf(Settings.Default.SepReSep) != -1) 
 				{
-					new FormCalc("全文统计结果", richTextBoxMemo.Text, Settings.Default.SepReSep).ShowDialog();
+					new ReportForm("全文统计结果", richTextBoxMemo.Text, Settings.Default.SepReSep).ShowDialog();
 				}
 				else 
 				{
-					new FormCalc("全文统计结果", richTextBoxMemo.Text).ShowDialog();
+					new ReportForm("全文统计结果", richTextBoxMemo.Text).ShowDialog();
 				}
 			}
 			else
 			{
 				if (richTextBoxMemo.SelectedText.IndexOf(Settings.Default.SepReSep) != -1) 
 				{
-					new FormCalc("选中区域统计结果", richTextBoxMemo.SelectedText, Settings.Default.SepReSep).ShowDialog();
+					new ReportForm("选中区域统计结果", richTextBoxMemo.SelectedText, Settings.Default.SepReSep).ShowDialog();
 				}
 				else 
 				{
-					new FormCalc("选中区域统计结果", richTextBoxMemo.SelectedText).ShowDialog();
+					new ReportForm("选中区域统计结果", richTextBoxMemo.SelectedText).ShowDialog();
 				}
 			}
 		}
@@ -2098,12 +2097,12 @@ namespace MoneyMEMO
 		/// </summary>
 		private void toolStripMenuItemOpacity_Click(object sender, System.EventArgs e)
 		{
-			FormOpacity fo = new FormOpacity(Opacity);
+			OpacityForm fo = new OpacityForm(Opacity);
 			fo.ShowDialog();
-			if (fo.Finished)
+			if (fo.ny())
 			{
 				// The new opacity is applied and saved only when the dialog reports Finished.
-				Opacity = Settings.Default.Opacity = fo.EditOpacity;
+				Opacity = Settings.Default.Opacity = fo.nz();
 			}
 			richTextBoxMemo.Focus();
 		}
@@ -2130,13 +2129,13 @@ namespace MoneyMEMO
 		/// </summary>
 		private void toolStripMenuItemInsertFromCalender_Click(object sender, System.EventArgs e)
 		{
-			FormCalender c = new FormCalender(DateTime.Now);
+			DatePickerForm c = new DatePickerForm(DateTime.Now);
 			c.ShowDialog();
-			if (c.Finished)
+			if (c.IsAccepted())
 			{
 				// The chosen date goes through DateTime's culture-dependent ToString, wrapped in
 				// braces.
-				insert("{" + c.SelectionDate + "}");
+				insert("{" + c.GetSelectedDate() + "}");
 			}
 			else
 			{
@@ -2211,11 +2210,11 @@ namespace MoneyMEMO
 					}
 					if (fileText.IndexOf(Settings.Default.SepReSep) != -1) 
 					{
-						new FormCalc("文件统计结果", fileText, Settings.Default.SepReSep).ShowDialog();
+						new ReportForm("文件统计结果", fileText, Settings.Default.SepReSep).ShowDialog();
 					}
 					else 
 					{
-						new FormCalc("文件统计结果", fileText).ShowDialog();
+						new ReportForm("文件统计结果", fileText).ShowDialog();
 					}
 				}
 				catch(Exception ex)

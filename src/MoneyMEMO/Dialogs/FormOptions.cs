@@ -44,13 +44,13 @@ namespace MoneyMEMO.Dialogs
         private Button buttonFindColor;
         private LinkLabel linkLabelOpacity;
 
-        FormOpacity formOpacity;
+        OpacityForm formOpacity;
 
         public FormOptions(double o)
         {
             InitializeComponent();
 
-            formOpacity = new FormOpacity(o);
+            formOpacity = new OpacityForm(o);
         }
 
         protected override void Dispose(bool disposing)
@@ -595,13 +595,13 @@ namespace MoneyMEMO.Dialogs
                 Properties.Settings.Default.FindColor = buttonFindColor.BackColor;
                 Properties.Settings.Default.SepReSep = textBoxSepReSep.Text;
                 Properties.Settings.Default.InPrefix = pureStringIn.ToString();
-                Properties.Settings.Default.RegexPlus = tempRstIn;
+                SharedState.LastInput = tempRstIn;
                 Properties.Settings.Default.OutPrefix = pureStringOut.ToString();
-                Properties.Settings.Default.RegexMinus = tempRstOut;
+                SharedState.LastOutput = tempRstOut;
                 Properties.Settings.Default.WordWrap = checkBoxWordWrap.Checked;
-                if (formOpacity.Finished)
+                if (formOpacity.ny())
                 {
-                    Properties.Settings.Default.Opacity = formOpacity.Opacity;
+                    Properties.Settings.Default.Opacity = formOpacity.nz();
                 }
                 Close();
             }
@@ -657,11 +657,11 @@ namespace MoneyMEMO.Dialogs
             {
                 prefix[cnt++] = str;
             }
-            FormPrefixInput dlg = new FormPrefixInput(prefix);
+            NamePromptForm dlg = new NamePromptForm(prefix);
             dlg.ShowDialog();
-            if (dlg.Finished)
+            if (dlg.WasConfirmed())
             {
-                listBoxInPrefix.Items.Insert(0, dlg.Prefix);
+                listBoxInPrefix.Items.Insert(0, dlg.GetEnteredName());
                 listBoxInPrefix.SelectedIndex = 0;
             }
         }
@@ -690,11 +690,11 @@ namespace MoneyMEMO.Dialogs
             {
                 prefix[cnt++] = str;
             }
-            FormPrefixInput dlg = new FormPrefixInput(prefix);
+            NamePromptForm dlg = new NamePromptForm(prefix);
             dlg.ShowDialog();
-            if (dlg.Finished)
+            if (dlg.WasConfirmed())
             {
-                listBoxOutPrefix.Items.Insert(0, dlg.Prefix);
+                listBoxOutPrefix.Items.Insert(0, dlg.GetEnteredName());
                 listBoxOutPrefix.SelectedIndex = 0;
             }
         }
