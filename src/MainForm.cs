@@ -2127,7 +2127,9 @@ richTextBox.Focus();
 
 private void exitMenuItem_Click(object sender, EventArgs e)
 {
-Application.Exit();
+// Close, not Application.Exit: under Mono, Exit closes the window without raising FormClosed, which
+// writes the auto-save file and the settings. Closing the main window ends Application.Run as well.
+Close();
 }
 
 /// <summary>
