@@ -5,6 +5,8 @@
  */
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,6 +46,7 @@ internal static class Ui
 		HashSet<Form> met = new HashSet<Form>();
 		int next = 0;
 		string unexpected = null;
+		Exception failure = null;
 		Timer timer = new Timer { Interval = 50 };
 		timer.Tick += (sender, e) =>
 		{
@@ -53,6 +56,8 @@ internal static class Ui
 				{
 					continue;
 				}
+				// A dialog object shown again reuses its window, so once hidden it counts as new.
+				form.VisibleChanged += (hidden, args) => met.Remove(form);
 				FieldInfo text = form.GetType().GetField("msgbox_text", Members);
 				if (text != null)
 				{
@@ -61,7 +66,19 @@ internal static class Ui
 				if (next < answers.Length)
 				{
 					// Posted, so that a window the answer opens gets its own turn from this timer.
-					form.BeginInvoke(answers[next++], form);
+					Action<Form> answer = answers[next++];
+					form.BeginInvoke(new Action(() =>
+					{
+						try
+						{
+							answer(form);
+						}
+						catch (Exception exception)
+						{
+							failure = failure ?? exception;
+							form.DialogResult = DialogResult.Cancel;
+						}
+					}));
 				}
 				else
 				{
@@ -79,6 +96,10 @@ internal static class Ui
 		{
 			timer.Dispose();
 		}
+		if (failure != null)
+		{
+			throw new Exception("An answer failed", failure);
+		}
 		Assert.Null(unexpected);
 		Assert.Equal(answers.Length, next);
 		return messages;
@@ -94,8 +115,17 @@ internal static class Ui
 	/// </summary>
 	public static Action<Form> Pick(FileDialog dialog, params string[] paths)
 	{
+		return Pick(() => dialog, paths);
+	}
+
+	/// <summary>
+	/// The same, for a dialog that exists only once an earlier answer has run.
+	/// </summary>
+	public static Action<Form> Pick(Func<FileDialog> getDialog, params string[] paths)
+	{
 		return form =>
 		{
+			FileDialog dialog = getDialog();
 			ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Members).GetValue(dialog);
 			name.Text = paths.Length == 1 ? paths[0] : string.Join(" ", paths.Select(p => "\"" + p + "\""));
 			((Button)typeof(FileDialog).GetField("openSaveButton", Members).GetValue(dialog)).PerformClick();
@@ -113,7 +143,11 @@ internal static class Ui
 	/// </summary>
 	public static string Fresh()
 	{
-		Settings.Default.Reset();
+		// Reset would read back what an earlier test saved, so each setting gets its default value.
+		foreach (SettingsProperty property in Settings.Default.Properties)
+		{
+			Settings.Default[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)property.DefaultValue);
+		}
 		MainForm.saveOnExit = true;
 		Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
 		Directory.CreateDirectory(Folder);

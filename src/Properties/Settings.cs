@@ -16,6 +16,19 @@ namespace MoneyMEMO.Properties
 			}
 		}
 
+		/// <summary>
+		/// Mono writes a setting that still holds its default value as an empty value, which the next
+		/// start reads back as empty; assigning each value to itself first makes it written as it is.
+		/// </summary>
+		public override void Save()
+		{
+			foreach (global::System.Configuration.SettingsProperty property in Properties)
+			{
+				this[property.Name] = this[property.Name];
+			}
+			base.Save();
+		}
+
 		[global::System.Configuration.UserScopedSettingAttribute()]
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 		[global::System.Configuration.DefaultSettingValueAttribute("")]
