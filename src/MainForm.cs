@@ -1841,7 +1841,8 @@ findTextBox.Text = string.Empty;
 
 /// <summary>
 /// Recomputes every match of the search text and highlights them. It first paints the whole text
-/// back to the box's background, so old highlights go even when the search text is empty.
+/// back to the box's background, so old highlights go even when the search text is empty. The
+/// caret and selection are put back afterwards, as typing runs this before the partial recolour.
 /// </summary>
 private void findTextBox_TextChanged(object sender, EventArgs e)
 {
@@ -1851,6 +1852,7 @@ return;
 }
 findNextButton.Enabled = findPreviousButton.Enabled = false;
 searchEnabled = selectionStatsEnabled = false;
+int selectionStart = richTextBox.SelectionStart, selectionLength = richTextBox.SelectionLength;
 string str = this.richTextBox.Text;
 string text = findTextBox.Text;
 bool @checked = matchCaseButton.Checked;
@@ -1894,6 +1896,7 @@ else
 findResultLabel.ForeColor = Color.Red;
 findResultLabel.Text = "没有找到任何内容";
 }
+richTextBox.Select(selectionStart, selectionLength);
 searchEnabled = selectionStatsEnabled = true;
 }
 

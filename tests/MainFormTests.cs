@@ -247,6 +247,10 @@ public class MainFormTests
 		find.Text = "zz";
 		Assert.Equal("该窗口能搜索到相匹配的内容", result.Text);
 		find.Text = "ab";
+		box.Select(2, 0);
+		box.SelectedText = "x";
+		Assert.Equal(3, box.SelectionStart);
+		Assert.Equal("找到 2 个内容", result.Text);
 		Ui.Click(form, "findCloseButton_Click");
 		Assert.Equal(string.Empty, find.Text);
 		Assert.Equal("没有找到任何内容", result.Text);
