@@ -21,11 +21,11 @@ public class PrefixFileTests
 	{
 		string folder = Ui.Fresh();
 		File.WriteAllText(folder + Settings.Default.PrefixFile, "x\n");
-		var messages = Ui.Answer(() => Ui.Start().Close(), Ui.Reply(DialogResult.OK));
-		Assert.StartsWith("读取前缀文件时发生错误。", messages[0]);
+		Ui.Start(Ui.Reply(DialogResult.OK)).Close();
+		Assert.StartsWith("读取前缀文件时发生错误。", Ui.Messages[0]);
 		Assert.Equal(SharedState.da(new string[0]), SharedState.LastInput);
 		Settings.Default.PrefixFile = "missing/prefixes.txt";
-		messages = Ui.Answer(() => Ui.Start().Close(), Ui.Reply(DialogResult.OK));
-		Assert.StartsWith("保存前缀文件时发生错误。", messages[0]);
+		Ui.Start(Ui.Reply(DialogResult.OK)).Close();
+		Assert.StartsWith("保存前缀文件时发生错误。", Ui.Messages[0]);
 	}
 }

@@ -37,12 +37,17 @@ internal static class Ui
 	}
 
 	/// <summary>
+	/// The message box texts that the last Answer met.
+	/// </summary>
+	public static List<string> Messages;
+
+	/// <summary>
 	/// Runs the action; the modal windows that open meanwhile get the answers in turn, and any
 	/// beyond them fails the test. Returns the message box texts met.
 	/// </summary>
 	public static List<string> Answer(Action action, params Action<Form>[] answers)
 	{
-		List<string> messages = new List<string>();
+		List<string> messages = Messages = new List<string>();
 		HashSet<Form> met = new HashSet<Form>();
 		int next = 0;
 		string unexpected = null;
