@@ -2133,7 +2133,7 @@ namespace MoneyMEMO
 			c.ShowDialog();
 			if (c.IsAccepted())
 			{
-				// The chosen date goes through DateTime's culture-dependent ToString, wrapped in
+				// The chosen date, as DatePickerForm formats it, is wrapped in
 				// braces.
 				insert("{" + c.GetSelectedDate() + "}");
 			}
