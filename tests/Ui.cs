@@ -27,7 +27,7 @@ internal static class Ui
 
 	public static object Call(object target, string name, params object[] args)
 	{
-		MethodInfo method = target.GetType().GetMethods(Members).Single(m => m.Name == name && m.GetParameters().Length == args.Length && (args.Length == 0 || m.GetParameters()[0].ParameterType != typeof(bool) || args[0] is bool));
+		MethodInfo method = target.GetType().GetMethods(Members).Single(m => m.Name == name && m.GetParameters().Length == args.Length);
 		return method.Invoke(target, args);
 	}
 
