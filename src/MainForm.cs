@@ -1156,9 +1156,9 @@ ResumeLayout(false);
 
 /// <summary>
 /// Writes the document to one file and, if asked, reports success; any exception is shown as a
-/// failure message instead of propagating.
+/// failure message instead of propagating, and false is returned.
 /// </summary>
-private void RichBoxInfo(string filename, bool showMessage)
+private bool RichBoxInfo(string filename, bool showMessage)
 {
 try
 {
@@ -1188,10 +1188,12 @@ if (showMessage)
 {
 MessageBox.Show("成功！", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 }
+return true;
 }
 catch (Exception exception)
 {
 MessageBox.Show("失败 ！ 错误信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+return false;
 }
 }
 finally
@@ -1244,6 +1246,7 @@ builder.Append(streamReader.ReadToEnd());
 streamReader.Close();
 }
 }
+richTextBox.Dispose();
 if (insert)
 {
 // In insert mode the block is wrapped in separators on both sides and left selected after
@@ -1263,6 +1266,8 @@ selectionStatsEnabled = true;
 }
 catch (Exception exception)
 {
+// A file that fails to load must not leave typing without recolouring and totals.
+selectionStatsEnabled = textChangedEnabled = true;
 if (!silent)
 {
 MessageBox.Show("打开文件时发生错误！错误信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1355,6 +1360,8 @@ this.trackWindowSize = true;
 private void richTextBox_TextChanged(bool initNotification)
 {
 selectionStatsEnabled = textChangedEnabled = false;
+try
+{
 double income = 0;
 double expense = 0;
 int selectionStart = this.richTextBox.SelectionStart;
@@ -1438,10 +1445,15 @@ richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
 richTextBox.SelectionStart = selectionStart;
 richTextBox.SelectionLength = 0;
 richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
-selectionStatsEnabled = textChangedEnabled = true;
 // The balance is income minus expense; for 120 income and 45.5 expense the label shows 120.00,
 // 45.50 and 74.50.
 this.summaryLabel.Text = ResourceStrings.Lookup(328534260) + income.ToString("0.00") + "   支出合计: " + expense.ToString("0.00") + "   总计: " + (income - expense).ToString("0.00") + ResourceStrings.Lookup(328542545);
+}
+finally
+{
+// Set again even when an amount fails to convert, so later typing is still recoloured and totalled.
+selectionStatsEnabled = textChangedEnabled = true;
+}
 }
 
 private void softwareMenuItem_Click(object sender, EventArgs e)
@@ -1580,11 +1592,10 @@ if (DateTime.Now.Day == 1 && MessageBox.Show(ResourceStrings.Lookup(328542793) +
 archive = true;
 }
 }
-// After a Yes answer the user still picks the archive file; only a confirmed save clears the
+// After a Yes answer the user still picks the archive file; only a save that succeeds clears the
 // document, which starts the new period empty.
-if (archive && saveFileDialog.ShowDialog() == DialogResult.OK)
+if (archive && saveFileDialog.ShowDialog() == DialogResult.OK && RichBoxInfo(saveFileDialog.FileName, true))
 {
-RichBoxInfo(saveFileDialog.FileName, true);
 richTextBox.Text = string.Empty;
 }
 }
@@ -2099,6 +2110,7 @@ if (str.ToLower().EndsWith(".rtf"))
 richTextBox = new RichTextBox();
 richTextBox.LoadFile(str, RichTextBoxStreamType.RichText);
 builder.Append(richTextBox.Text);
+richTextBox.Dispose();
 }
 else
 {

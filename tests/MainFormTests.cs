@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -64,6 +65,15 @@ public class MainFormTests
 		Assert.Equal(Settings.Default.OutputColor.ToArgb(), ColorAt(box, "-45.5").ToArgb());
 		box.Select(0, 4);
 		Assert.Equal("120.00   支出合计: 0.00   总计: 120.00", Ui.Summary(form));
+		// An amount that the culture can't convert shows the error, and typing after it still counts.
+		box.Text = "";
+		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+		box.SelectedText = "+1.5";
+		Assert.StartsWith("意外错误", Ui.Summary(form));
+		Thread.CurrentThread.CurrentCulture = culture;
+		box.SelectedText = " +2";
+		Assert.StartsWith("3.50", Ui.Summary(form));
 		form.Close();
 	}
 
@@ -107,6 +117,14 @@ public class MainFormTests
 		Ui.Answer(() => Ui.Click(form, "appendFilesMenuItem_Click"), Ui.Pick(open, folder + "a.txt"));
 		Assert.StartsWith(Sep + "+5" + Sep + "+3", box.Text);
 		Assert.StartsWith("11.00", Ui.Summary(form));
+		// A corrupt file shows the error, and typing is still coloured and counted.
+		File.WriteAllText(folder + "bad.rtf", "{\\rtf1 \\'zz}");
+		Assert.StartsWith("打开文件时发生错误", Ui.Answer(() => Ui.Click(form, "openMenuItem_Click"), Ui.Pick(open, folder + "bad.rtf"), Ui.Reply(DialogResult.OK)).Single());
+		box.Select(box.TextLength, 0);
+		box.SelectedText = " +1";
+		Assert.StartsWith("12.00", Ui.Summary(form));
+		box.Select(box.TextLength - 2, 2);
+		Assert.Equal(Settings.Default.InputColor.ToArgb(), box.SelectionColor.ToArgb());
 		form.Close();
 	}
 
@@ -321,6 +339,17 @@ public class MainFormTests
 			MainForm form = asks ? Ui.Start(Ui.Reply(DialogResult.No)) : Ui.Start();
 			Assert.Equal("+1", Ui.Text(form).Text);
 			form.Close();
+			if (asks)
+			{
+				// An archive that can't be written keeps the note.
+				Settings.Default.LastModified = DateTime.Now.AddDays(-1);
+				form = new MainForm();
+				SaveFileDialog save = Ui.Get<SaveFileDialog>(form, "saveFileDialog");
+				Settings.Default.ApplicationPath = folder;
+				Assert.StartsWith("失败", Ui.Answer(() => { form.Show(); Application.DoEvents(); }, Ui.Reply(DialogResult.Yes), Ui.Pick(save, "/proc/archive.txt"), Ui.Reply(DialogResult.OK))[1]);
+				Assert.Equal("+1\n", Ui.Text(form).Text);
+				form.Close();
+			}
 			Settings.Default.LastModified = DateTime.Now;
 			form = Ui.Start();
 			form.Close();

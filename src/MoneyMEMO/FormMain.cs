@@ -1450,87 +1450,93 @@ namespace MoneyMEMO
 			// are cleared first so those handlers neither recount nor recurse while colouring
 			// runs.
 			canDoPartCalc = canCheckTextChange = false;					//不允许统计变化、不允许检查输入文本变化
+			try
+			{
 			
-			// all sums income and pickUp sums expenses. The status line shows all minus pickUp as
-			// the balance.
-			double all = 0, pickUp = 0;								//收入(月余额)、支出(月支出)初始化
-			string text = richTextBoxMemo.Text;						//保存输入的文本这一正解结果
-			Regex Rplus = new Regex(SharedState.LastInput);	//匹配收入的正则
-			MatchCollection Mplus = Rplus.Matches(text);			//匹配后得到的收入内容的集合
-			int currIndex = richTextBoxMemo.SelectionStart;			//当前编辑位置
-			if (recolorAll)
-			{
-				// A full recolour first resets everything to OtherColor, so that text which no
-				// longer matches loses its old highlight.
-				richTextBoxMemo.SelectAll();						//选择所有输入文本
-				richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;		//将其重着为兼容色
-			}
-			richTextBoxMemo.SelectionStart = currIndex;				//指示插入点回到当前编辑位置
-			//重着收入成>>>1000dark blue，并统计
-			for (int i = 0; i < Mplus.Count; i++)					//对于每一个匹配到的收入
-			{
-				//只重着当前编辑行的收入
-				if (recolorAll || text.Substring(Mplus[i].Index < currIndex ? Mplus[i].Index : currIndex, Math.Abs(Mplus[i].Index - currIndex)).IndexOf("\n") == -1) 
+				// all sums income and pickUp sums expenses. The status line shows all minus pickUp as
+				// the balance.
+				double all = 0, pickUp = 0;								//收入(月余额)、支出(月支出)初始化
+				string text = richTextBoxMemo.Text;						//保存输入的文本这一正解结果
+				Regex Rplus = new Regex(SharedState.LastInput);	//匹配收入的正则
+				MatchCollection Mplus = Rplus.Matches(text);			//匹配后得到的收入内容的集合
+				int currIndex = richTextBoxMemo.SelectionStart;			//当前编辑位置
+				if (recolorAll)
 				{
-					richTextBoxMemo.Select(Mplus[i].Index, Mplus[i].Length);//选择收入
-					richTextBoxMemo.SelectionColor = Settings.Default.InputColor;//着色为收入色
-					// The character just after a match is reset to OtherColor so that text typed
-					// there does not inherit the amount colour.
-					richTextBoxMemo.Select(Mplus[i].Index + Mplus[i].Length, 1);//选择下一个字符(';')
-					richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//将其重着为兼容色
+					// A full recolour first resets everything to OtherColor, so that text which no
+					// longer matches loses its old highlight.
+					richTextBoxMemo.SelectAll();						//选择所有输入文本
+					richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;		//将其重着为兼容色
 				}
-				// Only the first RegexBasic match inside each tagged entry is counted. If an
-				// income or expense match contains no amount, MBasic[0] throws, and TextChanged
-				// shows that error in the status bar.
-				Regex RBasic = new Regex(Settings.Default.RegexBasic);//匹配金额的正则
-				MatchCollection MBasic = RBasic.Matches(Mplus[i].Value);//匹配当前收入后得到的金额集合
-				all += Convert.ToDouble(MBasic[0].Value);			//将金额的数值加入到当月余额
-			}
-			//重着支出成<<<1000red，并统计
-			Regex Rminus = new Regex(SharedState.LastOutput);	//匹配支出的正则
-			MatchCollection Mminus = Rminus.Matches(text);			//匹配后得到的支出内容的集合
-			for (int i = 0; i < Mminus.Count; i++)					//对于每一个匹配到的支出
-			{
-				//只重着当前编辑行的支出
-				if (recolorAll || text.Substring(Mminus[i].Index < currIndex ? Mminus[i].Index : currIndex, Math.Abs(Mminus[i].Index - currIndex)).IndexOf("\n") == -1) 
+				richTextBoxMemo.SelectionStart = currIndex;				//指示插入点回到当前编辑位置
+				//重着收入成>>>1000dark blue，并统计
+				for (int i = 0; i < Mplus.Count; i++)					//对于每一个匹配到的收入
 				{
-					richTextBoxMemo.Select(Mminus[i].Index, Mminus[i].Length);//选择支出
-					richTextBoxMemo.SelectionColor = Settings.Default.OutputColor;//着色为支出色
-					richTextBoxMemo.Select(Mminus[i].Index + Mminus[i].Length, 1);//选择下一个字符(';')
-					richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//将其重着为兼容色
+					//只重着当前编辑行的收入
+					if (recolorAll || text.Substring(Mplus[i].Index < currIndex ? Mplus[i].Index : currIndex, Math.Abs(Mplus[i].Index - currIndex)).IndexOf("\n") == -1) 
+					{
+						richTextBoxMemo.Select(Mplus[i].Index, Mplus[i].Length);//选择收入
+						richTextBoxMemo.SelectionColor = Settings.Default.InputColor;//着色为收入色
+						// The character just after a match is reset to OtherColor so that text typed
+						// there does not inherit the amount colour.
+						richTextBoxMemo.Select(Mplus[i].Index + Mplus[i].Length, 1);//选择下一个字符(';')
+						richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//将其重着为兼容色
+					}
+					// Only the first RegexBasic match inside each tagged entry is counted. If an
+					// income or expense match contains no amount, MBasic[0] throws, and TextChanged
+					// shows that error in the status bar.
+					Regex RBasic = new Regex(Settings.Default.RegexBasic);//匹配金额的正则
+					MatchCollection MBasic = RBasic.Matches(Mplus[i].Value);//匹配当前收入后得到的金额集合
+					all += Convert.ToDouble(MBasic[0].Value);			//将金额的数值加入到当月余额
 				}
-				Regex RBasic = new Regex(Settings.Default.RegexBasic);//匹配金额的正则
-				MatchCollection MBasic = RBasic.Matches(Mminus[i].Value);//匹配当前支出后得到的金额集合
-				// Every expense match is counted even when it is not recoloured, so the totals
-				// always cover the whole text.
-				pickUp += Convert.ToDouble(MBasic[0].Value);		//将金额的数值加入到当月支出
-			}
-			//重着日期、时间和星期
-			//没有重着检测替换是因为这样做会在更改统计后丢失前面的格式信息，不理想
-			Regex RDateTime = new Regex(Settings.Default.RegexDateTime);//匹配日期、时间和星期的正则
-			MatchCollection MDateTime = RDateTime.Matches(text);	//匹配后得到的日期、时间和星期内容的集合
-			for (int i = 0; i < MDateTime.Count; i++)				//对于每一个匹配到的日期、时间和星期
-			{
-				//只重着当前编辑行的日期、时间和星期
-				if (recolorAll || text.Substring(MDateTime[i].Index < currIndex ? MDateTime[i].Index : currIndex, Math.Abs(MDateTime[i].Index - currIndex)).IndexOf("\n") == -1) 
+				//重着支出成<<<1000red，并统计
+				Regex Rminus = new Regex(SharedState.LastOutput);	//匹配支出的正则
+				MatchCollection Mminus = Rminus.Matches(text);			//匹配后得到的支出内容的集合
+				for (int i = 0; i < Mminus.Count; i++)					//对于每一个匹配到的支出
 				{
-					richTextBoxMemo.Select(MDateTime[i].Index, MDateTime[i].Length);//选择日期、时间和星期
-					richTextBoxMemo.SelectionColor = Settings.Default.TimeColor;//着色为时间色
-					richTextBoxMemo.Select(MDateTime[i].Index + MDateTime[i].Length, 1);//选择下一个字符('}')
-					richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//将其重着为兼容色
+					//只重着当前编辑行的支出
+					if (recolorAll || text.Substring(Mminus[i].Index < currIndex ? Mminus[i].Index : currIndex, Math.Abs(Mminus[i].Index - currIndex)).IndexOf("\n") == -1) 
+					{
+						richTextBoxMemo.Select(Mminus[i].Index, Mminus[i].Length);//选择支出
+						richTextBoxMemo.SelectionColor = Settings.Default.OutputColor;//着色为支出色
+						richTextBoxMemo.Select(Mminus[i].Index + Mminus[i].Length, 1);//选择下一个字符(';')
+						richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//将其重着为兼容色
+					}
+					Regex RBasic = new Regex(Settings.Default.RegexBasic);//匹配金额的正则
+					MatchCollection MBasic = RBasic.Matches(Mminus[i].Value);//匹配当前支出后得到的金额集合
+					// Every expense match is counted even when it is not recoloured, so the totals
+					// always cover the whole text.
+					pickUp += Convert.ToDouble(MBasic[0].Value);		//将金额的数值加入到当月支出
 				}
+				//重着日期、时间和星期
+				//没有重着检测替换是因为这样做会在更改统计后丢失前面的格式信息，不理想
+				Regex RDateTime = new Regex(Settings.Default.RegexDateTime);//匹配日期、时间和星期的正则
+				MatchCollection MDateTime = RDateTime.Matches(text);	//匹配后得到的日期、时间和星期内容的集合
+				for (int i = 0; i < MDateTime.Count; i++)				//对于每一个匹配到的日期、时间和星期
+				{
+					//只重着当前编辑行的日期、时间和星期
+					if (recolorAll || text.Substring(MDateTime[i].Index < currIndex ? MDateTime[i].Index : currIndex, Math.Abs(MDateTime[i].Index - currIndex)).IndexOf("\n") == -1) 
+					{
+						richTextBoxMemo.Select(MDateTime[i].Index, MDateTime[i].Length);//选择日期、时间和星期
+						richTextBoxMemo.SelectionColor = Settings.Default.TimeColor;//着色为时间色
+						richTextBoxMemo.Select(MDateTime[i].Index + MDateTime[i].Length, 1);//选择下一个字符('}')
+						richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//将其重着为兼容色
+					}
+				}
+				// Restores the caret and collapses the selection, which the colouring loops moved. The
+				// caret colour is then set so new typing starts in OtherColor.
+				richTextBoxMemo.SelectionStart = currIndex;				//指示插入点回到当前编辑位置
+				richTextBoxMemo.SelectionLength = 0;
+				richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//当前插入点使用兼容色着色
+				// Amounts are shown with two decimals. For example, income 1200 and expenses 350.5
+				// give a balance of 849.50.
+				toolStripStatusLabelResult.Text = "收入：" + all.ToString("0.00") + "元  支出：" + pickUp.ToString("0.00") + "元  余额：" + (all - pickUp).ToString("0.00") + "元";
 			}
-			// Restores the caret and collapses the selection, which the colouring loops moved. The
-			// caret colour is then set so new typing starts in OtherColor.
-			richTextBoxMemo.SelectionStart = currIndex;				//指示插入点回到当前编辑位置
-			richTextBoxMemo.SelectionLength = 0;
-			richTextBoxMemo.SelectionColor = Settings.Default.OtherColor;//当前插入点使用兼容色着色
-			// The flags are re-enabled only on normal completion. If a parse throws above, they
-			// stay false until a caller sets them back.
-			canDoPartCalc = canCheckTextChange = true;				//允许统计变化、允许检查输入文本变化
-			// Amounts are shown with two decimals. For example, income 1200 and expenses 350.5
-			// give a balance of 849.50.
-			toolStripStatusLabelResult.Text = "收入：" + all.ToString("0.00") + "元  支出：" + pickUp.ToString("0.00") + "元  余额：" + (all - pickUp).ToString("0.00") + "元";
+			finally
+			{
+				// The flags are re-enabled even when an amount fails to convert, so later typing
+				// is still recoloured and counted.
+				canDoPartCalc = canCheckTextChange = true;				//允许统计变化、允许检查输入文本变化
+			}
 		}
 		/// <summary>
 		/// 打开“这些软件”页面
@@ -1733,8 +1739,6 @@ namespace MoneyMEMO
 					{
 						richTextBoxMemo.LoadFile(openFileDialog.FileName, RichTextBoxStreamType.RichText);
 					}
-					// If reading throws, this line is skipped and canCheckTextChange stays false.
-					canCheckTextChange = true;
 					result(true);					//重着和重统计
 				}
 				catch(Exception ex)
@@ -1743,6 +1747,8 @@ namespace MoneyMEMO
 				}
 				finally
 				{
+					// Set here so that a file that fails to read does not leave canCheckTextChange false.
+					canCheckTextChange = true;
 					richTextBoxMemo.Focus();
 				}
 			}
@@ -2150,8 +2156,9 @@ namespace MoneyMEMO
 			if (MessageBox.Show("恢复后现有的修改将丢失，确实要恢复上次保存的记录吗？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// Assigning Text here raises TextChanged, which does a partial recolour of the
-				// restored notes.
+				// restored notes; result(true) then recolours all of them.
 				richTextBoxMemo.Text = Settings.Default.MEMO;
+				result(true);
 				// Moves the caret to the end of the restored text.
 				richTextBoxMemo.Select(richTextBoxMemo.Text.Length, 0);//插入点设置到最后
 				richTextBoxMemo.Focus();
@@ -2207,6 +2214,7 @@ namespace MoneyMEMO
 						RichTextBox rtbTz = new RichTextBox();
 						rtbTz.LoadFile(openFileDialog.FileName, RichTextBoxStreamType.RichText);
 						fileText = rtbTz.Text;
+						rtbTz.Dispose();
 					}
 					if (fileText.IndexOf(Settings.Default.SepReSep) != -1) 
 					{
