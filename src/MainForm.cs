@@ -1391,9 +1391,9 @@ this.richTextBox.Select(start, length - start + 1);
 this.richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
 }
 richTextBox.SelectionStart = selectionStart;
-// SharedState.LastInput is used as a regular expression pattern; each of its matches counts as one
-// income entry.
-MatchCollection matchCollection = new Regex(SharedState.LastInput).Matches(richTextBox.Text);
+// SharedState.InputPattern is used as a regular expression pattern; each of its matches counts as
+// one income entry.
+MatchCollection matchCollection = new Regex(SharedState.InputPattern).Matches(richTextBox.Text);
 for (int i = 0; i < matchCollection.Count; i++)
 {
 // The gap between the match start and the caret is searched for "^-"; if there is none, both lie
@@ -1413,9 +1413,9 @@ richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
 MatchCollection matchCollection2 = new Regex(MoneyMEMO.Properties.Settings.Default.RegexBasic).Matches(matchCollection[i].Value);
 income += Convert.ToDouble(matchCollection2[0].Value);
 }
-// Expense entries are found, coloured and summed in the same way using SharedState.LastOutput and
-// OutputColor.
-matchCollection = new Regex(SharedState.LastOutput).Matches(richTextBox.Text);
+// Expense entries are found, coloured and summed in the same way using SharedState.OutputPattern
+// and OutputColor.
+matchCollection = new Regex(SharedState.OutputPattern).Matches(richTextBox.Text);
 for (int j = 0; j < matchCollection.Count; j++)
 {
 if (initNotification || (richTextBox.Text.Substring((matchCollection[j].Index < selectionStart) ? matchCollection[j].Index : selectionStart, Math.Abs(matchCollection[j].Index - selectionStart)).IndexOf("^-") == -1))
@@ -1541,17 +1541,17 @@ if (File.Exists(prefixFile))
 {
 string[] inputPrefixes;
 string[] outputPrefixes;
-SharedState.da(prefixFile, out inputPrefixes, out outputPrefixes, true);
-SharedState.LastInput = SharedState.da(inputPrefixes);
-SharedState.LastOutput = SharedState.da(outputPrefixes);
+SharedState.ReadPrefixes(prefixFile, out inputPrefixes, out outputPrefixes, true);
+SharedState.InputPattern = SharedState.BuildPattern(inputPrefixes);
+SharedState.OutputPattern = SharedState.BuildPattern(outputPrefixes);
 }
 else
 {
 string[] inputPrefixes = new string[] { ResourceStrings.Lookup(328532962) };
 string[] outputPrefixes = new string[] { ResourceStrings.Lookup(328532986) };
-SharedState.da(prefixFile, inputPrefixes, outputPrefixes, true);
-SharedState.LastInput = SharedState.da(inputPrefixes);
-SharedState.LastOutput = SharedState.da(outputPrefixes);
+SharedState.WritePrefixes(prefixFile, inputPrefixes, outputPrefixes, true);
+SharedState.InputPattern = SharedState.BuildPattern(inputPrefixes);
+SharedState.OutputPattern = SharedState.BuildPattern(outputPrefixes);
 }
 if (MoneyMEMO.Properties.Settings.Default.AutoSave)
 {
@@ -1755,8 +1755,8 @@ richTextBox.Focus();
 }
 
 /// <summary>
-/// With a non-empty selection, SharedState.da fills income and expense for the selected text, and
-/// the label shows them in the same layout as the whole-text totals.
+/// With a non-empty selection, SharedState.ParseEntry fills income and expense for the selected
+/// text, and the label shows them in the same layout as the whole-text totals.
 /// </summary>
 private void richTextBox_SelectionChanged(object sender, EventArgs e)
 {
@@ -1768,7 +1768,7 @@ if (richTextBox.SelectedText != string.Empty)
 {
 double income;
 double expense;
-SharedState.da(richTextBox.SelectedText, out income, out expense);
+SharedState.ParseEntry(richTextBox.SelectedText, out income, out expense);
 summaryLabel.Text = ResourceStrings.Lookup(328543180) + income.ToString("0.00") + "   支出合计: " + expense.ToString("0.00") + "   总计: " + (income - expense).ToString("0.00") + ResourceStrings.Lookup(328542545);
 }
 else if (summaryLabel.Text.StartsWith("文件"))

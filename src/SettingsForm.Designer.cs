@@ -56,7 +56,7 @@ public sealed partial class SettingsForm
 		Color2TextBox.Text = Settings.Default.SepReSep;
 		string[] inputPrefixes;
 		string[] outputPrefixes;
-		SharedState.da(PrefixFile, out inputPrefixes, out outputPrefixes, true);
+		SharedState.ReadPrefixes(PrefixFile, out inputPrefixes, out outputPrefixes, true);
 		SetPrefixes(SkipStartupListActivationColorListBox, inputPrefixes);
 		SetPrefixes(SkipListBoxInitialActivationColorListBox, outputPrefixes);
 	}
@@ -68,8 +68,8 @@ public sealed partial class SettingsForm
 	{
 		string[] inputPrefixes = GetPrefixes(SkipStartupListActivationColorListBox);
 		string[] outputPrefixes = GetPrefixes(SkipListBoxInitialActivationColorListBox);
-		string inputPattern = SharedState.da(inputPrefixes);
-		string outputPattern = SharedState.da(outputPrefixes);
+		string inputPattern = SharedState.BuildPattern(inputPrefixes);
+		string outputPattern = SharedState.BuildPattern(outputPrefixes);
 		string message = null;
 		if (Color2TextBox.Text == string.Empty)
 		{
@@ -115,9 +115,9 @@ public sealed partial class SettingsForm
 		Settings.Default.UsePassword = DoConfirmationsCheckBox.Checked;
 		Settings.Default.Password = GoogleChatWebhookURLTextBox.Text;
 		Settings.Default.SepReSep = Color2TextBox.Text;
-		SharedState.da(PrefixFile, inputPrefixes, outputPrefixes, true);
-		SharedState.LastInput = inputPattern;
-		SharedState.LastOutput = outputPattern;
+		SharedState.WritePrefixes(PrefixFile, inputPrefixes, outputPrefixes, true);
+		SharedState.InputPattern = inputPattern;
+		SharedState.OutputPattern = outputPattern;
 		if (Opacity.ny())
 		{
 			Settings.Default.Opacity = Opacity.nz();
@@ -250,7 +250,7 @@ public sealed partial class SettingsForm
 	{
 		if (JsonSaveFileDialog.ShowDialog() == DialogResult.OK)
 		{
-			SharedState.da(JsonSaveFileDialog.FileName, GetPrefixes(SkipStartupListActivationColorListBox), GetPrefixes(SkipListBoxInitialActivationColorListBox), true);
+			SharedState.WritePrefixes(JsonSaveFileDialog.FileName, GetPrefixes(SkipStartupListActivationColorListBox), GetPrefixes(SkipListBoxInitialActivationColorListBox), true);
 		}
 	}
 
@@ -260,7 +260,7 @@ public sealed partial class SettingsForm
 		{
 			string[] inputPrefixes;
 			string[] outputPrefixes;
-			SharedState.da(JsonOpenFileDialog.FileName, out inputPrefixes, out outputPrefixes, true);
+			SharedState.ReadPrefixes(JsonOpenFileDialog.FileName, out inputPrefixes, out outputPrefixes, true);
 			SetPrefixes(SkipStartupListActivationColorListBox, inputPrefixes);
 			SetPrefixes(SkipListBoxInitialActivationColorListBox, outputPrefixes);
 		}

@@ -1,7 +1,7 @@
 /*
  * The other half of SharedState: reads and writes the prefix file (the number of income prefixes,
  * the number of expense prefixes, then one prefix a line), turns a prefix list into a pattern, and
- * sums the amounts that the LastInput and LastOutput patterns find in a text.
+ * sums the amounts that InputPattern and OutputPattern find in a text.
  */
 using System;
 using System.IO;
@@ -15,7 +15,7 @@ internal sealed partial class SharedState
 	/// <summary>
 	/// Reads both prefix lists; a failed read gives two empty lists and, with showMessage, a message.
 	/// </summary>
-	public static void da(string file, out string[] inputPrefixes, out string[] outputPrefixes, bool showMessage)
+	public static void ReadPrefixes(string file, out string[] inputPrefixes, out string[] outputPrefixes, bool showMessage)
 	{
 		try
 		{
@@ -47,7 +47,7 @@ internal sealed partial class SharedState
 	/// <summary>
 	/// Writes both prefix lists; a failure shows a message when showMessage is set.
 	/// </summary>
-	public static void da(string file, string[] inputPrefixes, string[] outputPrefixes, bool showMessage)
+	public static void WritePrefixes(string file, string[] inputPrefixes, string[] outputPrefixes, bool showMessage)
 	{
 		try
 		{
@@ -77,23 +77,18 @@ internal sealed partial class SharedState
 	/// <summary>
 	/// "+" and "-" give "(\+|-)" followed by RegexBasic.
 	/// </summary>
-	public static string da(string[] prefixes)
+	public static string BuildPattern(string[] prefixes)
 	{
 		return "(" + string.Join("|", Array.ConvertAll(prefixes, Regex.Escape)) + ")" + Settings.Default.RegexBasic;
 	}
 
 	/// <summary>
-	/// Sums the first RegexBasic match inside each LastInput match and each LastOutput match.
+	/// Sums the first RegexBasic match inside each InputPattern match and each OutputPattern match.
 	/// </summary>
-	public static void da(string text, out double income, out double expense)
+	public static void ParseEntry(string text, out double income, out double expense)
 	{
-		income = Sum(LastInput, text);
-		expense = Sum(LastOutput, text);
-	}
-
-	public static void ParseEntry(string text, out double first, out double second)
-	{
-		da(text, out first, out second);
+		income = Sum(InputPattern, text);
+		expense = Sum(OutputPattern, text);
 	}
 
 	/// <summary>
@@ -101,7 +96,7 @@ internal sealed partial class SharedState
 	/// </summary>
 	public static void ParseEntry(string text, out double first, out double second, out string label)
 	{
-		da(text, out first, out second);
+		ParseEntry(text, out first, out second);
 		Match stamp = new Regex(Settings.Default.RegexDateTime).Match(text);
 		label = stamp.Success ? stamp.Value.Substring(1, stamp.Length - 2) : string.Empty;
 	}

@@ -4,7 +4,7 @@ internal sealed partial class SharedState
 	/// These fields are static, so each value is shared across the process, and both start empty
 	/// rather than null.
 	/// </summary>
-	public static string LastInput = string.Empty;
+	public static string InputPattern = string.Empty;
 
-	public static string LastOutput = string.Empty;
+	public static string OutputPattern = string.Empty;
 }

@@ -48,7 +48,7 @@ public class MainFormTests
 		MainForm form = Ui.Start();
 		string[] lines = File.ReadAllLines(folder + Settings.Default.PrefixFile);
 		Assert.Equal(new[] { "1", "1" }, lines.Take(2));
-		Assert.Equal(SharedState.da(new[] { lines[2] }), SharedState.LastInput);
+		Assert.Equal(SharedState.BuildPattern(new[] { lines[2] }), SharedState.InputPattern);
 		Assert.False(Ui.Get<ToolStrip>(form, "findToolStrip").Visible);
 		form.Close();
 	}

@@ -10,8 +10,8 @@ public class OldVersionTests
 	public void OldWindowKeepsCountingAfterABadAmountOrABadImport()
 	{
 		string folder = Ui.Fresh();
-		SharedState.LastInput = SharedState.da(new[] { "+" });
-		SharedState.LastOutput = SharedState.da(new[] { "-" });
+		SharedState.InputPattern = SharedState.BuildPattern(new[] { "+" });
+		SharedState.OutputPattern = SharedState.BuildPattern(new[] { "-" });
 		MoneyMEMO.FormMain form = new MoneyMEMO.FormMain();
 		form.Show();
 		RichTextBox box = Ui.Get<RichTextBox>(form, "richTextBoxMemo");

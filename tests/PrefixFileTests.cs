@@ -23,7 +23,7 @@ public class PrefixFileTests
 		File.WriteAllText(folder + Settings.Default.PrefixFile, "x\n");
 		Ui.Start(Ui.Reply(DialogResult.OK)).Close();
 		Assert.StartsWith("读取前缀文件时发生错误。", Ui.Messages[0]);
-		Assert.Equal(SharedState.da(new string[0]), SharedState.LastInput);
+		Assert.Equal(SharedState.BuildPattern(new string[0]), SharedState.InputPattern);
 		Settings.Default.PrefixFile = "missing/prefixes.txt";
 		Ui.Start(Ui.Reply(DialogResult.OK)).Close();
 		Assert.StartsWith("保存前缀文件时发生错误。", Ui.Messages[0]);

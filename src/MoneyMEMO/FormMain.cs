@@ -1457,7 +1457,7 @@ namespace MoneyMEMO
 				// the balance.
 				double all = 0, pickUp = 0;								//收入(月余额)、支出(月支出)初始化
 				string text = richTextBoxMemo.Text;						//保存输入的文本这一正解结果
-				Regex Rplus = new Regex(SharedState.LastInput);	//匹配收入的正则
+				Regex Rplus = new Regex(SharedState.InputPattern);	//匹配收入的正则
 				MatchCollection Mplus = Rplus.Matches(text);			//匹配后得到的收入内容的集合
 				int currIndex = richTextBoxMemo.SelectionStart;			//当前编辑位置
 				if (recolorAll)
@@ -1489,7 +1489,7 @@ namespace MoneyMEMO
 					all += Convert.ToDouble(MBasic[0].Value);			//将金额的数值加入到当月余额
 				}
 				//重着支出成<<<1000red，并统计
-				Regex Rminus = new Regex(SharedState.LastOutput);	//匹配支出的正则
+				Regex Rminus = new Regex(SharedState.OutputPattern);	//匹配支出的正则
 				MatchCollection Mminus = Rminus.Matches(text);			//匹配后得到的支出内容的集合
 				for (int i = 0; i < Mminus.Count; i++)					//对于每一个匹配到的支出
 				{
@@ -1859,7 +1859,7 @@ namespace MoneyMEMO
 				if (richTextBoxMemo.SelectedText != "")
 				{
 					double pa, pp;
-					SharedState.da(richTextBoxMemo.SelectedText, out pa, out pp);
+					SharedState.ParseEntry(richTextBoxMemo.SelectedText, out pa, out pp);
 					toolStripStatusLabelResult.Text = "[选中区域] 收入：" + 
 						pa.ToString("0.00") + "元  支出：" + pp.ToString("0.00") + 
 						"元  余额：" + (pa - pp).ToString("0.00") + "元";

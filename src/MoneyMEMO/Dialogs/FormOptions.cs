@@ -595,9 +595,9 @@ namespace MoneyMEMO.Dialogs
                 Properties.Settings.Default.FindColor = buttonFindColor.BackColor;
                 Properties.Settings.Default.SepReSep = textBoxSepReSep.Text;
                 Properties.Settings.Default.InPrefix = pureStringIn.ToString();
-                SharedState.LastInput = tempRstIn;
+                SharedState.InputPattern = tempRstIn;
                 Properties.Settings.Default.OutPrefix = pureStringOut.ToString();
-                SharedState.LastOutput = tempRstOut;
+                SharedState.OutputPattern = tempRstOut;
                 Properties.Settings.Default.WordWrap = checkBoxWordWrap.Checked;
                 if (formOpacity.ny())
                 {
