@@ -1485,8 +1485,8 @@ new AboutForm().ShowDialog();
 }
 
 /// <summary>
-/// Applies opacity, background and word wrap only when settingsForm.nu() returns true. The
-/// separator is captured before the dialog opens, so a change can be detected and the old
+/// Applies opacity, background and word wrap only when settingsForm.WasApplied() returns true.
+/// The separator is captured before the dialog opens, so a change can be detected and the old
 /// separators replaced throughout the text if the user agrees.
 /// </summary>
 private void settingsMenuItem_Click(object sender, EventArgs e)
@@ -1494,7 +1494,7 @@ private void settingsMenuItem_Click(object sender, EventArgs e)
 SettingsForm settingsForm = new SettingsForm(base.Opacity);
 string SepReSep = MoneyMEMO.Properties.Settings.Default.SepReSep;
 settingsForm.ShowDialog();
-if (settingsForm.nu())
+if (settingsForm.WasApplied())
 {
 base.Opacity = MoneyMEMO.Properties.Settings.Default.Opacity;
 this.richTextBox.BackColor = MoneyMEMO.Properties.Settings.Default.BackColor;
@@ -1998,11 +1998,11 @@ private void opacityMenuItem_Click(object sender, EventArgs e)
 {
 OpacityForm opacityForm = new OpacityForm(Opacity);
 opacityForm.ShowDialog();
-// Only when opacityForm.ny() returns true does the value from nz() become both the form's opacity
-// and the saved setting.
-if (opacityForm.ny())
+// Only when opacityForm.WasSaved() returns true does the value from GetOpacity() become both the
+// form's opacity and the saved setting.
+if (opacityForm.WasSaved())
 {
-Opacity = MoneyMEMO.Properties.Settings.Default.Opacity = opacityForm.nz();
+Opacity = MoneyMEMO.Properties.Settings.Default.Opacity = opacityForm.GetOpacity();
 }
 richTextBox.Focus();
 }

@@ -1,7 +1,7 @@
 /*
  * The designer half of OpacityForm: a label, the slider (percent, from 20 so the window stays
- * visible, to 100) and Save/Cancel. Only Save marks the choice as saved; ny() tells the caller and
- * nz() gives the chosen opacity.
+ * visible, to 100) and Save/Cancel. Only Save marks the choice as saved; WasSaved() tells the caller
+ * and GetOpacity() gives the chosen opacity.
  */
 using System;
 using System.Drawing;
@@ -9,12 +9,12 @@ using System.Windows.Forms;
 
 public sealed partial class OpacityForm
 {
-	public bool ny()
+	public bool WasSaved()
 	{
 		return saved;
 	}
 
-	public double nz()
+	public double GetOpacity()
 	{
 		return Slider.Value / 100.0;
 	}

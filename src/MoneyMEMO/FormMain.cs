@@ -2105,10 +2105,10 @@ namespace MoneyMEMO
 		{
 			OpacityForm fo = new OpacityForm(Opacity);
 			fo.ShowDialog();
-			if (fo.ny())
+			if (fo.WasSaved())
 			{
 				// The new opacity is applied and saved only when the dialog reports Finished.
-				Opacity = Settings.Default.Opacity = fo.nz();
+				Opacity = Settings.Default.Opacity = fo.GetOpacity();
 			}
 			richTextBoxMemo.Focus();
 		}

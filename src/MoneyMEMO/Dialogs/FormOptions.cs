@@ -599,9 +599,9 @@ namespace MoneyMEMO.Dialogs
                 Properties.Settings.Default.OutPrefix = pureStringOut.ToString();
                 SharedState.OutputPattern = tempRstOut;
                 Properties.Settings.Default.WordWrap = checkBoxWordWrap.Checked;
-                if (formOpacity.ny())
+                if (formOpacity.WasSaved())
                 {
-                    Properties.Settings.Default.Opacity = formOpacity.nz();
+                    Properties.Settings.Default.Opacity = formOpacity.GetOpacity();
                 }
                 Close();
             }
