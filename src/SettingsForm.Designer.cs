@@ -2,7 +2,7 @@
  * The designer half of SettingsForm: three tabs (view, saving, prefixes), loading every control
  * from the settings and the prefix file, and applying them back. Applying checks the separator and
  * the password first, then writes the settings and the prefix file, rebuilds the income and expense
- * patterns in SharedState and sets IsLightTextColor, which nu() returns.
+ * patterns in SharedState and sets IsApplied, which WasApplied() returns.
  */
 using System;
 using System.Diagnostics;
@@ -14,9 +14,9 @@ using MoneyMEMO.Properties;
 
 public sealed partial class SettingsForm
 {
-	public bool nu()
+	public bool WasApplied()
 	{
-		return IsLightTextColor;
+		return IsApplied;
 	}
 
 	private string PrefixFile
@@ -40,25 +40,25 @@ public sealed partial class SettingsForm
 
 	private void SettingsForm_Load(object sender, EventArgs e)
 	{
-		Color1Button.BackColor = Settings.Default.InputColor;
-		Color2Button.BackColor = Settings.Default.OutputColor;
-		Color1SetFromButton.BackColor = Settings.Default.TimeColor;
-		Color2ReferenceButton.BackColor = Settings.Default.BackColor;
-		ShowWindowInTaskbarCheckBox.Checked = Settings.Default.WordWrap;
-		ShowIconInSystemTrayCheckBox.Checked = Settings.Default.FindVisible;
-		DoWindowsStartupExecutionCheckBox.Checked = Settings.Default.AutoSave;
+		InputColorButton.BackColor = Settings.Default.InputColor;
+		OutputColorButton.BackColor = Settings.Default.OutputColor;
+		TimeColorButton.BackColor = Settings.Default.TimeColor;
+		BackColorButton.BackColor = Settings.Default.BackColor;
+		WordWrapCheckBox.Checked = Settings.Default.WordWrap;
+		ShowFindBarCheckBox.Checked = Settings.Default.FindVisible;
+		AutoSaveCheckBox.Checked = Settings.Default.AutoSave;
 		SaveFileTextBox.Text = Settings.Default.AutoSaveDefault ? Settings.Default.ApplicationPath + Settings.Default.AutoSaveDefaultFileName : Settings.Default.AutoSavePath;
-		DataRemovalCheckBox.Checked = Settings.Default.AutoArchive;
-		DeleteDataAfterSpecifiedPeriodRadioButton.Checked = Settings.Default.ArchiveByWeek;
-		DeleteDataAtOnceRadioButton.Checked = !Settings.Default.ArchiveByWeek;
-		DoConfirmationsCheckBox.Checked = Settings.Default.UsePassword;
-		GoogleChatWebhookURLTextBox.Text = Settings.Default.Password;
-		Color2TextBox.Text = Settings.Default.SepReSep;
+		AutoArchiveCheckBox.Checked = Settings.Default.AutoArchive;
+		ArchiveByWeekRadioButton.Checked = Settings.Default.ArchiveByWeek;
+		ArchiveByMonthRadioButton.Checked = !Settings.Default.ArchiveByWeek;
+		UsePasswordCheckBox.Checked = Settings.Default.UsePassword;
+		PasswordTextBox.Text = Settings.Default.Password;
+		SeparatorTextBox.Text = Settings.Default.SepReSep;
 		string[] inputPrefixes;
 		string[] outputPrefixes;
 		SharedState.ReadPrefixes(PrefixFile, out inputPrefixes, out outputPrefixes, true);
-		SetPrefixes(SkipStartupListActivationColorListBox, inputPrefixes);
-		SetPrefixes(SkipListBoxInitialActivationColorListBox, outputPrefixes);
+		SetPrefixes(InputPrefixListBox, inputPrefixes);
+		SetPrefixes(OutputPrefixListBox, outputPrefixes);
 	}
 
 	/// <summary>
@@ -66,63 +66,63 @@ public sealed partial class SettingsForm
 	/// </summary>
 	private bool ApplySettings()
 	{
-		string[] inputPrefixes = GetPrefixes(SkipStartupListActivationColorListBox);
-		string[] outputPrefixes = GetPrefixes(SkipListBoxInitialActivationColorListBox);
+		string[] inputPrefixes = GetPrefixes(InputPrefixListBox);
+		string[] outputPrefixes = GetPrefixes(OutputPrefixListBox);
 		string inputPattern = SharedState.BuildPattern(inputPrefixes);
 		string outputPattern = SharedState.BuildPattern(outputPrefixes);
 		string message = null;
-		if (Color2TextBox.Text == string.Empty)
+		if (SeparatorTextBox.Text == string.Empty)
 		{
 			message = "请输入分段统计分隔符。";
 		}
-		else if (new Regex(inputPattern).IsMatch(Color2TextBox.Text) || new Regex(outputPattern).IsMatch(Color2TextBox.Text))
+		else if (new Regex(inputPattern).IsMatch(SeparatorTextBox.Text) || new Regex(outputPattern).IsMatch(SeparatorTextBox.Text))
 		{
 			message = "输入的分段统计分隔符将与金额产生歧义，请重新输入。" + "\n" + "提示：请不要输入类似下列格式的分隔符：" + "\r\n" + "+12.34" + "\r\n" + "-22.3";
 		}
-		else if (new Regex(Settings.Default.RegexDateTime).IsMatch(Color2TextBox.Text))
+		else if (new Regex(Settings.Default.RegexDateTime).IsMatch(SeparatorTextBox.Text))
 		{
 			message = "输入的分段统计分隔符将与注释产生歧义，请重新输入。" + "\n" + "提示：请不要输入类似下列格式的分隔符：" + "\r\n" + "[hello]" + "\r\n" + "[2008/6/1]";
 		}
 		if (message != null)
 		{
 			MessageBox.Show(message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-			TabControl.SelectedTab = ThirdTabPage;
-			Color2TextBox.SelectAll();
-			Color2TextBox.Focus();
+			TabControl.SelectedTab = PrefixTabPage;
+			SeparatorTextBox.SelectAll();
+			SeparatorTextBox.Focus();
 			return false;
 		}
-		if (DoConfirmationsCheckBox.Checked && GoogleChatWebhookURLTextBox.Text == string.Empty)
+		if (UsePasswordCheckBox.Checked && PasswordTextBox.Text == string.Empty)
 		{
 			MessageBox.Show("请输入口令。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-			TabControl.SelectedTab = SaveAndSendTabPage;
-			GoogleChatWebhookURLTextBox.Focus();
+			TabControl.SelectedTab = SaveTabPage;
+			PasswordTextBox.Focus();
 			return false;
 		}
-		Settings.Default.InputColor = Color1Button.BackColor;
-		Settings.Default.OutputColor = Color2Button.BackColor;
-		Settings.Default.TimeColor = Color1SetFromButton.BackColor;
-		Settings.Default.BackColor = Color2ReferenceButton.BackColor;
-		Settings.Default.WordWrap = ShowWindowInTaskbarCheckBox.Checked;
-		Settings.Default.FindVisible = ShowIconInSystemTrayCheckBox.Checked;
-		Settings.Default.AutoSave = DoWindowsStartupExecutionCheckBox.Checked;
+		Settings.Default.InputColor = InputColorButton.BackColor;
+		Settings.Default.OutputColor = OutputColorButton.BackColor;
+		Settings.Default.TimeColor = TimeColorButton.BackColor;
+		Settings.Default.BackColor = BackColorButton.BackColor;
+		Settings.Default.WordWrap = WordWrapCheckBox.Checked;
+		Settings.Default.FindVisible = ShowFindBarCheckBox.Checked;
+		Settings.Default.AutoSave = AutoSaveCheckBox.Checked;
 		Settings.Default.AutoSaveDefault = SaveFileTextBox.Text == Settings.Default.ApplicationPath + Settings.Default.AutoSaveDefaultFileName;
 		if (!Settings.Default.AutoSaveDefault)
 		{
 			Settings.Default.AutoSavePath = SaveFileTextBox.Text;
 		}
-		Settings.Default.AutoArchive = DataRemovalCheckBox.Checked;
-		Settings.Default.ArchiveByWeek = DeleteDataAfterSpecifiedPeriodRadioButton.Checked;
-		Settings.Default.UsePassword = DoConfirmationsCheckBox.Checked;
-		Settings.Default.Password = GoogleChatWebhookURLTextBox.Text;
-		Settings.Default.SepReSep = Color2TextBox.Text;
+		Settings.Default.AutoArchive = AutoArchiveCheckBox.Checked;
+		Settings.Default.ArchiveByWeek = ArchiveByWeekRadioButton.Checked;
+		Settings.Default.UsePassword = UsePasswordCheckBox.Checked;
+		Settings.Default.Password = PasswordTextBox.Text;
+		Settings.Default.SepReSep = SeparatorTextBox.Text;
 		SharedState.WritePrefixes(PrefixFile, inputPrefixes, outputPrefixes, true);
 		SharedState.InputPattern = inputPattern;
 		SharedState.OutputPattern = outputPattern;
-		if (Opacity.ny())
+		if (OpacityDialog.WasSaved())
 		{
-			Settings.Default.Opacity = Opacity.nz();
+			Settings.Default.Opacity = OpacityDialog.GetOpacity();
 		}
-		IsLightTextColor = true;
+		IsApplied = true;
 		return true;
 	}
 
@@ -142,16 +142,16 @@ public sealed partial class SettingsForm
 	private void ColorButton_Click(object sender, EventArgs e)
 	{
 		Button button = (Button)sender;
-		BackgroundColorDialog.Color = button.BackColor;
-		if (BackgroundColorDialog.ShowDialog() == DialogResult.OK)
+		ColorPickerDialog.Color = button.BackColor;
+		if (ColorPickerDialog.ShowDialog() == DialogResult.OK)
 		{
-			button.BackColor = BackgroundColorDialog.Color;
+			button.BackColor = ColorPickerDialog.Color;
 		}
 	}
 
 	private void OpacityButton_Click(object sender, EventArgs e)
 	{
-		Opacity.ShowDialog();
+		OpacityDialog.ShowDialog();
 	}
 
 	private void AuthorLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -166,22 +166,22 @@ public sealed partial class SettingsForm
 		}
 	}
 
-	private void SaveFileReferenceButton_Click(object sender, EventArgs e)
+	private void SaveFileBrowseButton_Click(object sender, EventArgs e)
 	{
-		if (CsvSaveFileDialog.ShowDialog() == DialogResult.OK)
+		if (SaveFileBrowseDialog.ShowDialog() == DialogResult.OK)
 		{
-			SaveFileTextBox.Text = CsvSaveFileDialog.FileName;
+			SaveFileTextBox.Text = SaveFileBrowseDialog.FileName;
 		}
 	}
 
-	private void SaveFileUseCurrentFileNameButton_Click(object sender, EventArgs e)
+	private void SaveFileDefaultButton_Click(object sender, EventArgs e)
 	{
 		SaveFileTextBox.Text = Settings.Default.ApplicationPath + Settings.Default.AutoSaveDefaultFileName;
 	}
 
-	private void DoConfirmationsCheckBox_CheckedChanged(object sender, EventArgs e)
+	private void UsePasswordCheckBox_CheckedChanged(object sender, EventArgs e)
 	{
-		GoogleChatWebhookURLTextBox.Enabled = DoConfirmationsCheckBox.Checked;
+		PasswordTextBox.Enabled = UsePasswordCheckBox.Checked;
 	}
 
 	/// <summary>
@@ -189,7 +189,7 @@ public sealed partial class SettingsForm
 	/// </summary>
 	private void AddPrefix(ListBox listBox)
 	{
-		NamePromptForm namePrompt = new NamePromptForm(GetPrefixes(SkipStartupListActivationColorListBox).Concat(GetPrefixes(SkipListBoxInitialActivationColorListBox)).ToArray());
+		NamePromptForm namePrompt = new NamePromptForm(GetPrefixes(InputPrefixListBox).Concat(GetPrefixes(OutputPrefixListBox)).ToArray());
 		namePrompt.ShowDialog();
 		if (namePrompt.WasConfirmed())
 		{
@@ -210,59 +210,59 @@ public sealed partial class SettingsForm
 		}
 	}
 
-	private void SkipStartupListActivationColorAddButton_Click(object sender, EventArgs e)
+	private void InputPrefixAddButton_Click(object sender, EventArgs e)
 	{
-		AddPrefix(SkipStartupListActivationColorListBox);
+		AddPrefix(InputPrefixListBox);
 	}
 
-	private void SkipListBoxInitialActivationColorAddButton_Click(object sender, EventArgs e)
+	private void OutputPrefixAddButton_Click(object sender, EventArgs e)
 	{
-		AddPrefix(SkipListBoxInitialActivationColorListBox);
+		AddPrefix(OutputPrefixListBox);
 	}
 
-	private void SkipStartupListActivationColorRemoveButton_Click(object sender, EventArgs e)
+	private void InputPrefixRemoveButton_Click(object sender, EventArgs e)
 	{
-		RemovePrefix(SkipStartupListActivationColorListBox);
+		RemovePrefix(InputPrefixListBox);
 	}
 
-	private void SkipListBoxInitialActivationColorRemoveButton_Click(object sender, EventArgs e)
+	private void OutputPrefixRemoveButton_Click(object sender, EventArgs e)
 	{
-		RemovePrefix(SkipListBoxInitialActivationColorListBox);
+		RemovePrefix(OutputPrefixListBox);
 	}
 
-	private void BackupExportButton_Click(object sender, EventArgs e)
+	private void InputPrefixClearButton_Click(object sender, EventArgs e)
 	{
 		if (MessageBox.Show("确实要删除所有收入前缀？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
-			SkipStartupListActivationColorListBox.Items.Clear();
+			InputPrefixListBox.Items.Clear();
 		}
 	}
 
-	private void BackupImportButton_Click(object sender, EventArgs e)
+	private void OutputPrefixClearButton_Click(object sender, EventArgs e)
 	{
 		if (MessageBox.Show("确实要删除所有支出前缀？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
-			SkipListBoxInitialActivationColorListBox.Items.Clear();
+			OutputPrefixListBox.Items.Clear();
 		}
 	}
 
-	private void ExportDataButton_Click(object sender, EventArgs e)
+	private void PrefixExportButton_Click(object sender, EventArgs e)
 	{
-		if (JsonSaveFileDialog.ShowDialog() == DialogResult.OK)
+		if (PrefixSaveFileDialog.ShowDialog() == DialogResult.OK)
 		{
-			SharedState.WritePrefixes(JsonSaveFileDialog.FileName, GetPrefixes(SkipStartupListActivationColorListBox), GetPrefixes(SkipListBoxInitialActivationColorListBox), true);
+			SharedState.WritePrefixes(PrefixSaveFileDialog.FileName, GetPrefixes(InputPrefixListBox), GetPrefixes(OutputPrefixListBox), true);
 		}
 	}
 
-	private void ImportDataButton_Click(object sender, EventArgs e)
+	private void PrefixImportButton_Click(object sender, EventArgs e)
 	{
-		if (JsonOpenFileDialog.ShowDialog() == DialogResult.OK)
+		if (PrefixOpenFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			string[] inputPrefixes;
 			string[] outputPrefixes;
-			SharedState.ReadPrefixes(JsonOpenFileDialog.FileName, out inputPrefixes, out outputPrefixes, true);
-			SetPrefixes(SkipStartupListActivationColorListBox, inputPrefixes);
-			SetPrefixes(SkipListBoxInitialActivationColorListBox, outputPrefixes);
+			SharedState.ReadPrefixes(PrefixOpenFileDialog.FileName, out inputPrefixes, out outputPrefixes, true);
+			SetPrefixes(InputPrefixListBox, inputPrefixes);
+			SetPrefixes(OutputPrefixListBox, outputPrefixes);
 		}
 	}
 
@@ -270,66 +270,66 @@ public sealed partial class SettingsForm
 	{
 		TabControl = new TabControl();
 		ViewTabPage = new TabPage();
-		Color1Button = new Button();
-		Color2Button = new Button();
-		Color1SetFromButton = new Button();
-		Color2ReferenceButton = new Button();
-		ShowWindowInTaskbarCheckBox = new CheckBox();
-		ShowIconInSystemTrayCheckBox = new CheckBox();
+		InputColorButton = new Button();
+		OutputColorButton = new Button();
+		TimeColorButton = new Button();
+		BackColorButton = new Button();
+		WordWrapCheckBox = new CheckBox();
+		ShowFindBarCheckBox = new CheckBox();
 		OpacityButton = new Button();
 		AuthorLinkLabel = new LinkLabel();
-		SaveAndSendTabPage = new TabPage();
-		DoWindowsStartupExecutionCheckBox = new CheckBox();
+		SaveTabPage = new TabPage();
+		AutoSaveCheckBox = new CheckBox();
 		SaveFileLabel = new Label();
 		SaveFileTextBox = new TextBox();
-		SaveFileReferenceButton = new Button();
-		SaveFileUseCurrentFileNameButton = new Button();
-		DataRemovalCheckBox = new CheckBox();
-		DeleteDataAtOnceRadioButton = new RadioButton();
-		DeleteDataAfterSpecifiedPeriodRadioButton = new RadioButton();
-		DoConfirmationsCheckBox = new CheckBox();
-		WebHookLabel = new Label();
-		GoogleChatWebhookURLTextBox = new TextBox();
-		ThirdTabPage = new TabPage();
-		SkipStartupListActivationColorLabel = new Label();
-		SkipStartupListActivationColorListBox = new ListBox();
-		SkipStartupListActivationColorAddButton = new Button();
-		SkipStartupListActivationColorRemoveButton = new Button();
-		BackupExportButton = new Button();
-		SkipListBoxInitialActivationColorLabel = new Label();
-		SkipListBoxInitialActivationColorListBox = new ListBox();
-		SkipListBoxInitialActivationColorAddButton = new Button();
-		SkipListBoxInitialActivationColorRemoveButton = new Button();
-		BackupImportButton = new Button();
-		ExportDataButton = new Button();
-		ImportDataButton = new Button();
-		Color2Label = new Label();
-		Color2TextBox = new TextBox();
+		SaveFileBrowseButton = new Button();
+		SaveFileDefaultButton = new Button();
+		AutoArchiveCheckBox = new CheckBox();
+		ArchiveByMonthRadioButton = new RadioButton();
+		ArchiveByWeekRadioButton = new RadioButton();
+		UsePasswordCheckBox = new CheckBox();
+		PasswordLabel = new Label();
+		PasswordTextBox = new TextBox();
+		PrefixTabPage = new TabPage();
+		InputPrefixLabel = new Label();
+		InputPrefixListBox = new ListBox();
+		InputPrefixAddButton = new Button();
+		InputPrefixRemoveButton = new Button();
+		InputPrefixClearButton = new Button();
+		OutputPrefixLabel = new Label();
+		OutputPrefixListBox = new ListBox();
+		OutputPrefixAddButton = new Button();
+		OutputPrefixRemoveButton = new Button();
+		OutputPrefixClearButton = new Button();
+		PrefixExportButton = new Button();
+		PrefixImportButton = new Button();
+		SeparatorLabel = new Label();
+		SeparatorTextBox = new TextBox();
 		SaveButton = new Button();
 		OKButton = new Button();
-		BackgroundColorDialog = new ColorDialog();
-		JsonSaveFileDialog = new SaveFileDialog();
-		JsonOpenFileDialog = new OpenFileDialog();
-		CsvSaveFileDialog = new SaveFileDialog();
+		ColorPickerDialog = new ColorDialog();
+		PrefixSaveFileDialog = new SaveFileDialog();
+		PrefixOpenFileDialog = new OpenFileDialog();
+		SaveFileBrowseDialog = new SaveFileDialog();
 		TabControl.SuspendLayout();
 		ViewTabPage.SuspendLayout();
-		SaveAndSendTabPage.SuspendLayout();
-		ThirdTabPage.SuspendLayout();
+		SaveTabPage.SuspendLayout();
+		PrefixTabPage.SuspendLayout();
 		SuspendLayout();
 		TabControl.Controls.Add(ViewTabPage);
-		TabControl.Controls.Add(SaveAndSendTabPage);
-		TabControl.Controls.Add(ThirdTabPage);
+		TabControl.Controls.Add(SaveTabPage);
+		TabControl.Controls.Add(PrefixTabPage);
 		TabControl.Location = new Point(12, 12);
 		TabControl.Name = "TabControl";
 		TabControl.SelectedIndex = 0;
 		TabControl.Size = new Size(406, 282);
 		TabControl.TabIndex = 0;
-		ViewTabPage.Controls.Add(Color1Button);
-		ViewTabPage.Controls.Add(Color2Button);
-		ViewTabPage.Controls.Add(Color1SetFromButton);
-		ViewTabPage.Controls.Add(Color2ReferenceButton);
-		ViewTabPage.Controls.Add(ShowWindowInTaskbarCheckBox);
-		ViewTabPage.Controls.Add(ShowIconInSystemTrayCheckBox);
+		ViewTabPage.Controls.Add(InputColorButton);
+		ViewTabPage.Controls.Add(OutputColorButton);
+		ViewTabPage.Controls.Add(TimeColorButton);
+		ViewTabPage.Controls.Add(BackColorButton);
+		ViewTabPage.Controls.Add(WordWrapCheckBox);
+		ViewTabPage.Controls.Add(ShowFindBarCheckBox);
 		ViewTabPage.Controls.Add(OpacityButton);
 		ViewTabPage.Controls.Add(AuthorLinkLabel);
 		ViewTabPage.Location = new Point(4, 22);
@@ -339,56 +339,56 @@ public sealed partial class SettingsForm
 		ViewTabPage.TabIndex = 0;
 		ViewTabPage.Text = "显示";
 		ViewTabPage.UseVisualStyleBackColor = true;
-		Color1Button.FlatStyle = FlatStyle.Flat;
-		Color1Button.ForeColor = Color.White;
-		Color1Button.Location = new Point(6, 6);
-		Color1Button.Name = "Color1Button";
-		Color1Button.Size = new Size(170, 23);
-		Color1Button.TabIndex = 0;
-		Color1Button.Text = "修改标记收入的颜色";
-		Color1Button.UseVisualStyleBackColor = true;
-		Color1Button.Click += ColorButton_Click;
-		Color2Button.FlatStyle = FlatStyle.Flat;
-		Color2Button.ForeColor = Color.White;
-		Color2Button.Location = new Point(6, 35);
-		Color2Button.Name = "Color2Button";
-		Color2Button.Size = new Size(170, 23);
-		Color2Button.TabIndex = 1;
-		Color2Button.Text = "修改标记支出的颜色";
-		Color2Button.UseVisualStyleBackColor = true;
-		Color2Button.Click += ColorButton_Click;
-		Color1SetFromButton.FlatStyle = FlatStyle.Flat;
-		Color1SetFromButton.ForeColor = Color.White;
-		Color1SetFromButton.Location = new Point(6, 64);
-		Color1SetFromButton.Name = "Color1SetFromButton";
-		Color1SetFromButton.Size = new Size(170, 23);
-		Color1SetFromButton.TabIndex = 2;
-		Color1SetFromButton.Text = "修改标记时间的颜色";
-		Color1SetFromButton.UseVisualStyleBackColor = true;
-		Color1SetFromButton.Click += ColorButton_Click;
-		Color2ReferenceButton.FlatStyle = FlatStyle.Flat;
-		Color2ReferenceButton.ForeColor = Color.Gray;
-		Color2ReferenceButton.Location = new Point(6, 93);
-		Color2ReferenceButton.Name = "Color2ReferenceButton";
-		Color2ReferenceButton.Size = new Size(170, 23);
-		Color2ReferenceButton.TabIndex = 3;
-		Color2ReferenceButton.Text = "修改编辑窗的背景颜色";
-		Color2ReferenceButton.UseVisualStyleBackColor = true;
-		Color2ReferenceButton.Click += ColorButton_Click;
-		ShowWindowInTaskbarCheckBox.AutoSize = true;
-		ShowWindowInTaskbarCheckBox.Location = new Point(6, 128);
-		ShowWindowInTaskbarCheckBox.Name = "ShowWindowInTaskbarCheckBox";
-		ShowWindowInTaskbarCheckBox.Size = new Size(96, 16);
-		ShowWindowInTaskbarCheckBox.TabIndex = 4;
-		ShowWindowInTaskbarCheckBox.Text = "文本自动换行";
-		ShowWindowInTaskbarCheckBox.UseVisualStyleBackColor = true;
-		ShowIconInSystemTrayCheckBox.AutoSize = true;
-		ShowIconInSystemTrayCheckBox.Location = new Point(6, 150);
-		ShowIconInSystemTrayCheckBox.Name = "ShowIconInSystemTrayCheckBox";
-		ShowIconInSystemTrayCheckBox.Size = new Size(144, 16);
-		ShowIconInSystemTrayCheckBox.TabIndex = 5;
-		ShowIconInSystemTrayCheckBox.Text = "启动时显示查找工具条";
-		ShowIconInSystemTrayCheckBox.UseVisualStyleBackColor = true;
+		InputColorButton.FlatStyle = FlatStyle.Flat;
+		InputColorButton.ForeColor = Color.White;
+		InputColorButton.Location = new Point(6, 6);
+		InputColorButton.Name = "InputColorButton";
+		InputColorButton.Size = new Size(170, 23);
+		InputColorButton.TabIndex = 0;
+		InputColorButton.Text = "修改标记收入的颜色";
+		InputColorButton.UseVisualStyleBackColor = true;
+		InputColorButton.Click += ColorButton_Click;
+		OutputColorButton.FlatStyle = FlatStyle.Flat;
+		OutputColorButton.ForeColor = Color.White;
+		OutputColorButton.Location = new Point(6, 35);
+		OutputColorButton.Name = "OutputColorButton";
+		OutputColorButton.Size = new Size(170, 23);
+		OutputColorButton.TabIndex = 1;
+		OutputColorButton.Text = "修改标记支出的颜色";
+		OutputColorButton.UseVisualStyleBackColor = true;
+		OutputColorButton.Click += ColorButton_Click;
+		TimeColorButton.FlatStyle = FlatStyle.Flat;
+		TimeColorButton.ForeColor = Color.White;
+		TimeColorButton.Location = new Point(6, 64);
+		TimeColorButton.Name = "TimeColorButton";
+		TimeColorButton.Size = new Size(170, 23);
+		TimeColorButton.TabIndex = 2;
+		TimeColorButton.Text = "修改标记时间的颜色";
+		TimeColorButton.UseVisualStyleBackColor = true;
+		TimeColorButton.Click += ColorButton_Click;
+		BackColorButton.FlatStyle = FlatStyle.Flat;
+		BackColorButton.ForeColor = Color.Gray;
+		BackColorButton.Location = new Point(6, 93);
+		BackColorButton.Name = "BackColorButton";
+		BackColorButton.Size = new Size(170, 23);
+		BackColorButton.TabIndex = 3;
+		BackColorButton.Text = "修改编辑窗的背景颜色";
+		BackColorButton.UseVisualStyleBackColor = true;
+		BackColorButton.Click += ColorButton_Click;
+		WordWrapCheckBox.AutoSize = true;
+		WordWrapCheckBox.Location = new Point(6, 128);
+		WordWrapCheckBox.Name = "WordWrapCheckBox";
+		WordWrapCheckBox.Size = new Size(96, 16);
+		WordWrapCheckBox.TabIndex = 4;
+		WordWrapCheckBox.Text = "文本自动换行";
+		WordWrapCheckBox.UseVisualStyleBackColor = true;
+		ShowFindBarCheckBox.AutoSize = true;
+		ShowFindBarCheckBox.Location = new Point(6, 150);
+		ShowFindBarCheckBox.Name = "ShowFindBarCheckBox";
+		ShowFindBarCheckBox.Size = new Size(144, 16);
+		ShowFindBarCheckBox.TabIndex = 5;
+		ShowFindBarCheckBox.Text = "启动时显示查找工具条";
+		ShowFindBarCheckBox.UseVisualStyleBackColor = true;
 		OpacityButton.Location = new Point(6, 176);
 		OpacityButton.Name = "OpacityButton";
 		OpacityButton.Size = new Size(170, 23);
@@ -404,31 +404,31 @@ public sealed partial class SettingsForm
 		AuthorLinkLabel.TabStop = true;
 		AuthorLinkLabel.Text = "作者主页";
 		AuthorLinkLabel.LinkClicked += AuthorLinkLabel_LinkClicked;
-		SaveAndSendTabPage.Controls.Add(DoWindowsStartupExecutionCheckBox);
-		SaveAndSendTabPage.Controls.Add(SaveFileLabel);
-		SaveAndSendTabPage.Controls.Add(SaveFileTextBox);
-		SaveAndSendTabPage.Controls.Add(SaveFileReferenceButton);
-		SaveAndSendTabPage.Controls.Add(SaveFileUseCurrentFileNameButton);
-		SaveAndSendTabPage.Controls.Add(DataRemovalCheckBox);
-		SaveAndSendTabPage.Controls.Add(DeleteDataAtOnceRadioButton);
-		SaveAndSendTabPage.Controls.Add(DeleteDataAfterSpecifiedPeriodRadioButton);
-		SaveAndSendTabPage.Controls.Add(DoConfirmationsCheckBox);
-		SaveAndSendTabPage.Controls.Add(WebHookLabel);
-		SaveAndSendTabPage.Controls.Add(GoogleChatWebhookURLTextBox);
-		SaveAndSendTabPage.Location = new Point(4, 22);
-		SaveAndSendTabPage.Name = "SaveAndSendTabPage";
-		SaveAndSendTabPage.Padding = new Padding(3);
-		SaveAndSendTabPage.Size = new Size(398, 256);
-		SaveAndSendTabPage.TabIndex = 1;
-		SaveAndSendTabPage.Text = "保存";
-		SaveAndSendTabPage.UseVisualStyleBackColor = true;
-		DoWindowsStartupExecutionCheckBox.AutoSize = true;
-		DoWindowsStartupExecutionCheckBox.Location = new Point(6, 8);
-		DoWindowsStartupExecutionCheckBox.Name = "DoWindowsStartupExecutionCheckBox";
-		DoWindowsStartupExecutionCheckBox.Size = new Size(132, 16);
-		DoWindowsStartupExecutionCheckBox.TabIndex = 0;
-		DoWindowsStartupExecutionCheckBox.Text = "退出时保存记录文件";
-		DoWindowsStartupExecutionCheckBox.UseVisualStyleBackColor = true;
+		SaveTabPage.Controls.Add(AutoSaveCheckBox);
+		SaveTabPage.Controls.Add(SaveFileLabel);
+		SaveTabPage.Controls.Add(SaveFileTextBox);
+		SaveTabPage.Controls.Add(SaveFileBrowseButton);
+		SaveTabPage.Controls.Add(SaveFileDefaultButton);
+		SaveTabPage.Controls.Add(AutoArchiveCheckBox);
+		SaveTabPage.Controls.Add(ArchiveByMonthRadioButton);
+		SaveTabPage.Controls.Add(ArchiveByWeekRadioButton);
+		SaveTabPage.Controls.Add(UsePasswordCheckBox);
+		SaveTabPage.Controls.Add(PasswordLabel);
+		SaveTabPage.Controls.Add(PasswordTextBox);
+		SaveTabPage.Location = new Point(4, 22);
+		SaveTabPage.Name = "SaveTabPage";
+		SaveTabPage.Padding = new Padding(3);
+		SaveTabPage.Size = new Size(398, 256);
+		SaveTabPage.TabIndex = 1;
+		SaveTabPage.Text = "保存";
+		SaveTabPage.UseVisualStyleBackColor = true;
+		AutoSaveCheckBox.AutoSize = true;
+		AutoSaveCheckBox.Location = new Point(6, 8);
+		AutoSaveCheckBox.Name = "AutoSaveCheckBox";
+		AutoSaveCheckBox.Size = new Size(132, 16);
+		AutoSaveCheckBox.TabIndex = 0;
+		AutoSaveCheckBox.Text = "退出时保存记录文件";
+		AutoSaveCheckBox.UseVisualStyleBackColor = true;
 		SaveFileLabel.AutoSize = true;
 		SaveFileLabel.Location = new Point(6, 34);
 		SaveFileLabel.Name = "SaveFileLabel";
@@ -440,170 +440,170 @@ public sealed partial class SettingsForm
 		SaveFileTextBox.ReadOnly = true;
 		SaveFileTextBox.Size = new Size(384, 21);
 		SaveFileTextBox.TabIndex = 2;
-		SaveFileReferenceButton.Location = new Point(234, 79);
-		SaveFileReferenceButton.Name = "SaveFileReferenceButton";
-		SaveFileReferenceButton.Size = new Size(75, 23);
-		SaveFileReferenceButton.TabIndex = 3;
-		SaveFileReferenceButton.Text = "浏览...";
-		SaveFileReferenceButton.UseVisualStyleBackColor = true;
-		SaveFileReferenceButton.Click += SaveFileReferenceButton_Click;
-		SaveFileUseCurrentFileNameButton.Location = new Point(315, 79);
-		SaveFileUseCurrentFileNameButton.Name = "SaveFileUseCurrentFileNameButton";
-		SaveFileUseCurrentFileNameButton.Size = new Size(75, 23);
-		SaveFileUseCurrentFileNameButton.TabIndex = 4;
-		SaveFileUseCurrentFileNameButton.Text = "默认";
-		SaveFileUseCurrentFileNameButton.UseVisualStyleBackColor = true;
-		SaveFileUseCurrentFileNameButton.Click += SaveFileUseCurrentFileNameButton_Click;
-		DataRemovalCheckBox.AutoSize = true;
-		DataRemovalCheckBox.Location = new Point(6, 115);
-		DataRemovalCheckBox.Name = "DataRemovalCheckBox";
-		DataRemovalCheckBox.Size = new Size(132, 16);
-		DataRemovalCheckBox.TabIndex = 5;
-		DataRemovalCheckBox.Text = "启动时提示归档记录";
-		DataRemovalCheckBox.UseVisualStyleBackColor = true;
-		DeleteDataAtOnceRadioButton.AutoSize = true;
-		DeleteDataAtOnceRadioButton.Location = new Point(24, 137);
-		DeleteDataAtOnceRadioButton.Name = "DeleteDataAtOnceRadioButton";
-		DeleteDataAtOnceRadioButton.Size = new Size(107, 16);
-		DeleteDataAtOnceRadioButton.TabIndex = 6;
-		DeleteDataAtOnceRadioButton.Text = "每月（1日）";
-		DeleteDataAtOnceRadioButton.UseVisualStyleBackColor = true;
-		DeleteDataAfterSpecifiedPeriodRadioButton.AutoSize = true;
-		DeleteDataAfterSpecifiedPeriodRadioButton.Location = new Point(24, 159);
-		DeleteDataAfterSpecifiedPeriodRadioButton.Name = "DeleteDataAfterSpecifiedPeriodRadioButton";
-		DeleteDataAfterSpecifiedPeriodRadioButton.Size = new Size(107, 16);
-		DeleteDataAfterSpecifiedPeriodRadioButton.TabIndex = 7;
-		DeleteDataAfterSpecifiedPeriodRadioButton.Text = "每周（星期一）";
-		DeleteDataAfterSpecifiedPeriodRadioButton.UseVisualStyleBackColor = true;
-		DoConfirmationsCheckBox.AutoSize = true;
-		DoConfirmationsCheckBox.Location = new Point(6, 190);
-		DoConfirmationsCheckBox.Name = "DoConfirmationsCheckBox";
-		DoConfirmationsCheckBox.Size = new Size(132, 16);
-		DoConfirmationsCheckBox.TabIndex = 8;
-		DoConfirmationsCheckBox.Text = "启动时进行口令验证";
-		DoConfirmationsCheckBox.UseVisualStyleBackColor = true;
-		DoConfirmationsCheckBox.CheckedChanged += DoConfirmationsCheckBox_CheckedChanged;
-		WebHookLabel.AutoSize = true;
-		WebHookLabel.Location = new Point(21, 215);
-		WebHookLabel.Name = "WebHookLabel";
-		WebHookLabel.Size = new Size(29, 12);
-		WebHookLabel.TabIndex = 9;
-		WebHookLabel.Text = "口令";
-		GoogleChatWebhookURLTextBox.Enabled = false;
-		GoogleChatWebhookURLTextBox.Location = new Point(56, 212);
-		GoogleChatWebhookURLTextBox.Name = "GoogleChatWebhookURLTextBox";
-		GoogleChatWebhookURLTextBox.PasswordChar = '*';
-		GoogleChatWebhookURLTextBox.Size = new Size(117, 21);
-		GoogleChatWebhookURLTextBox.TabIndex = 10;
-		ThirdTabPage.Controls.Add(SkipStartupListActivationColorLabel);
-		ThirdTabPage.Controls.Add(SkipStartupListActivationColorListBox);
-		ThirdTabPage.Controls.Add(SkipStartupListActivationColorAddButton);
-		ThirdTabPage.Controls.Add(SkipStartupListActivationColorRemoveButton);
-		ThirdTabPage.Controls.Add(BackupExportButton);
-		ThirdTabPage.Controls.Add(SkipListBoxInitialActivationColorLabel);
-		ThirdTabPage.Controls.Add(SkipListBoxInitialActivationColorListBox);
-		ThirdTabPage.Controls.Add(SkipListBoxInitialActivationColorAddButton);
-		ThirdTabPage.Controls.Add(SkipListBoxInitialActivationColorRemoveButton);
-		ThirdTabPage.Controls.Add(BackupImportButton);
-		ThirdTabPage.Controls.Add(ExportDataButton);
-		ThirdTabPage.Controls.Add(ImportDataButton);
-		ThirdTabPage.Controls.Add(Color2Label);
-		ThirdTabPage.Controls.Add(Color2TextBox);
-		ThirdTabPage.Location = new Point(4, 22);
-		ThirdTabPage.Name = "ThirdTabPage";
-		ThirdTabPage.Padding = new Padding(3);
-		ThirdTabPage.Size = new Size(398, 256);
-		ThirdTabPage.TabIndex = 2;
-		ThirdTabPage.Text = "前缀";
-		ThirdTabPage.UseVisualStyleBackColor = true;
-		SkipStartupListActivationColorLabel.AutoSize = true;
-		SkipStartupListActivationColorLabel.Location = new Point(6, 8);
-		SkipStartupListActivationColorLabel.Name = "SkipStartupListActivationColorLabel";
-		SkipStartupListActivationColorLabel.Size = new Size(53, 12);
-		SkipStartupListActivationColorLabel.TabIndex = 0;
-		SkipStartupListActivationColorLabel.Text = "收入前缀";
-		SkipStartupListActivationColorListBox.ItemHeight = 12;
-		SkipStartupListActivationColorListBox.Location = new Point(6, 26);
-		SkipStartupListActivationColorListBox.Name = "SkipStartupListActivationColorListBox";
-		SkipStartupListActivationColorListBox.Size = new Size(120, 160);
-		SkipStartupListActivationColorListBox.TabIndex = 1;
-		SkipStartupListActivationColorAddButton.Location = new Point(132, 26);
-		SkipStartupListActivationColorAddButton.Name = "SkipStartupListActivationColorAddButton";
-		SkipStartupListActivationColorAddButton.Size = new Size(56, 23);
-		SkipStartupListActivationColorAddButton.TabIndex = 2;
-		SkipStartupListActivationColorAddButton.Text = "添加";
-		SkipStartupListActivationColorAddButton.UseVisualStyleBackColor = true;
-		SkipStartupListActivationColorAddButton.Click += SkipStartupListActivationColorAddButton_Click;
-		SkipStartupListActivationColorRemoveButton.Location = new Point(132, 55);
-		SkipStartupListActivationColorRemoveButton.Name = "SkipStartupListActivationColorRemoveButton";
-		SkipStartupListActivationColorRemoveButton.Size = new Size(56, 23);
-		SkipStartupListActivationColorRemoveButton.TabIndex = 3;
-		SkipStartupListActivationColorRemoveButton.Text = "删除";
-		SkipStartupListActivationColorRemoveButton.UseVisualStyleBackColor = true;
-		SkipStartupListActivationColorRemoveButton.Click += SkipStartupListActivationColorRemoveButton_Click;
-		BackupExportButton.Location = new Point(132, 84);
-		BackupExportButton.Name = "BackupExportButton";
-		BackupExportButton.Size = new Size(56, 23);
-		BackupExportButton.TabIndex = 4;
-		BackupExportButton.Text = "清空";
-		BackupExportButton.UseVisualStyleBackColor = true;
-		BackupExportButton.Click += BackupExportButton_Click;
-		SkipListBoxInitialActivationColorLabel.AutoSize = true;
-		SkipListBoxInitialActivationColorLabel.Location = new Point(204, 8);
-		SkipListBoxInitialActivationColorLabel.Name = "SkipListBoxInitialActivationColorLabel";
-		SkipListBoxInitialActivationColorLabel.Size = new Size(53, 12);
-		SkipListBoxInitialActivationColorLabel.TabIndex = 5;
-		SkipListBoxInitialActivationColorLabel.Text = "支出前缀";
-		SkipListBoxInitialActivationColorListBox.ItemHeight = 12;
-		SkipListBoxInitialActivationColorListBox.Location = new Point(204, 26);
-		SkipListBoxInitialActivationColorListBox.Name = "SkipListBoxInitialActivationColorListBox";
-		SkipListBoxInitialActivationColorListBox.Size = new Size(120, 160);
-		SkipListBoxInitialActivationColorListBox.TabIndex = 6;
-		SkipListBoxInitialActivationColorAddButton.Location = new Point(330, 26);
-		SkipListBoxInitialActivationColorAddButton.Name = "SkipListBoxInitialActivationColorAddButton";
-		SkipListBoxInitialActivationColorAddButton.Size = new Size(56, 23);
-		SkipListBoxInitialActivationColorAddButton.TabIndex = 7;
-		SkipListBoxInitialActivationColorAddButton.Text = "添加";
-		SkipListBoxInitialActivationColorAddButton.UseVisualStyleBackColor = true;
-		SkipListBoxInitialActivationColorAddButton.Click += SkipListBoxInitialActivationColorAddButton_Click;
-		SkipListBoxInitialActivationColorRemoveButton.Location = new Point(330, 55);
-		SkipListBoxInitialActivationColorRemoveButton.Name = "SkipListBoxInitialActivationColorRemoveButton";
-		SkipListBoxInitialActivationColorRemoveButton.Size = new Size(56, 23);
-		SkipListBoxInitialActivationColorRemoveButton.TabIndex = 8;
-		SkipListBoxInitialActivationColorRemoveButton.Text = "删除";
-		SkipListBoxInitialActivationColorRemoveButton.UseVisualStyleBackColor = true;
-		SkipListBoxInitialActivationColorRemoveButton.Click += SkipListBoxInitialActivationColorRemoveButton_Click;
-		BackupImportButton.Location = new Point(330, 84);
-		BackupImportButton.Name = "BackupImportButton";
-		BackupImportButton.Size = new Size(56, 23);
-		BackupImportButton.TabIndex = 9;
-		BackupImportButton.Text = "清空";
-		BackupImportButton.UseVisualStyleBackColor = true;
-		BackupImportButton.Click += BackupImportButton_Click;
-		ExportDataButton.Location = new Point(6, 194);
-		ExportDataButton.Name = "ExportDataButton";
-		ExportDataButton.Size = new Size(75, 23);
-		ExportDataButton.TabIndex = 10;
-		ExportDataButton.Text = "导出";
-		ExportDataButton.UseVisualStyleBackColor = true;
-		ExportDataButton.Click += ExportDataButton_Click;
-		ImportDataButton.Location = new Point(87, 194);
-		ImportDataButton.Name = "ImportDataButton";
-		ImportDataButton.Size = new Size(75, 23);
-		ImportDataButton.TabIndex = 11;
-		ImportDataButton.Text = "导入";
-		ImportDataButton.UseVisualStyleBackColor = true;
-		ImportDataButton.Click += ImportDataButton_Click;
-		Color2Label.AutoSize = true;
-		Color2Label.Location = new Point(6, 230);
-		Color2Label.Name = "Color2Label";
-		Color2Label.Size = new Size(89, 12);
-		Color2Label.TabIndex = 12;
-		Color2Label.Text = "分段统计分隔符";
-		Color2TextBox.Location = new Point(101, 227);
-		Color2TextBox.Name = "Color2TextBox";
-		Color2TextBox.Size = new Size(289, 21);
-		Color2TextBox.TabIndex = 13;
+		SaveFileBrowseButton.Location = new Point(234, 79);
+		SaveFileBrowseButton.Name = "SaveFileBrowseButton";
+		SaveFileBrowseButton.Size = new Size(75, 23);
+		SaveFileBrowseButton.TabIndex = 3;
+		SaveFileBrowseButton.Text = "浏览...";
+		SaveFileBrowseButton.UseVisualStyleBackColor = true;
+		SaveFileBrowseButton.Click += SaveFileBrowseButton_Click;
+		SaveFileDefaultButton.Location = new Point(315, 79);
+		SaveFileDefaultButton.Name = "SaveFileDefaultButton";
+		SaveFileDefaultButton.Size = new Size(75, 23);
+		SaveFileDefaultButton.TabIndex = 4;
+		SaveFileDefaultButton.Text = "默认";
+		SaveFileDefaultButton.UseVisualStyleBackColor = true;
+		SaveFileDefaultButton.Click += SaveFileDefaultButton_Click;
+		AutoArchiveCheckBox.AutoSize = true;
+		AutoArchiveCheckBox.Location = new Point(6, 115);
+		AutoArchiveCheckBox.Name = "AutoArchiveCheckBox";
+		AutoArchiveCheckBox.Size = new Size(132, 16);
+		AutoArchiveCheckBox.TabIndex = 5;
+		AutoArchiveCheckBox.Text = "启动时提示归档记录";
+		AutoArchiveCheckBox.UseVisualStyleBackColor = true;
+		ArchiveByMonthRadioButton.AutoSize = true;
+		ArchiveByMonthRadioButton.Location = new Point(24, 137);
+		ArchiveByMonthRadioButton.Name = "ArchiveByMonthRadioButton";
+		ArchiveByMonthRadioButton.Size = new Size(107, 16);
+		ArchiveByMonthRadioButton.TabIndex = 6;
+		ArchiveByMonthRadioButton.Text = "每月（1日）";
+		ArchiveByMonthRadioButton.UseVisualStyleBackColor = true;
+		ArchiveByWeekRadioButton.AutoSize = true;
+		ArchiveByWeekRadioButton.Location = new Point(24, 159);
+		ArchiveByWeekRadioButton.Name = "ArchiveByWeekRadioButton";
+		ArchiveByWeekRadioButton.Size = new Size(107, 16);
+		ArchiveByWeekRadioButton.TabIndex = 7;
+		ArchiveByWeekRadioButton.Text = "每周（星期一）";
+		ArchiveByWeekRadioButton.UseVisualStyleBackColor = true;
+		UsePasswordCheckBox.AutoSize = true;
+		UsePasswordCheckBox.Location = new Point(6, 190);
+		UsePasswordCheckBox.Name = "UsePasswordCheckBox";
+		UsePasswordCheckBox.Size = new Size(132, 16);
+		UsePasswordCheckBox.TabIndex = 8;
+		UsePasswordCheckBox.Text = "启动时进行口令验证";
+		UsePasswordCheckBox.UseVisualStyleBackColor = true;
+		UsePasswordCheckBox.CheckedChanged += UsePasswordCheckBox_CheckedChanged;
+		PasswordLabel.AutoSize = true;
+		PasswordLabel.Location = new Point(21, 215);
+		PasswordLabel.Name = "PasswordLabel";
+		PasswordLabel.Size = new Size(29, 12);
+		PasswordLabel.TabIndex = 9;
+		PasswordLabel.Text = "口令";
+		PasswordTextBox.Enabled = false;
+		PasswordTextBox.Location = new Point(56, 212);
+		PasswordTextBox.Name = "PasswordTextBox";
+		PasswordTextBox.PasswordChar = '*';
+		PasswordTextBox.Size = new Size(117, 21);
+		PasswordTextBox.TabIndex = 10;
+		PrefixTabPage.Controls.Add(InputPrefixLabel);
+		PrefixTabPage.Controls.Add(InputPrefixListBox);
+		PrefixTabPage.Controls.Add(InputPrefixAddButton);
+		PrefixTabPage.Controls.Add(InputPrefixRemoveButton);
+		PrefixTabPage.Controls.Add(InputPrefixClearButton);
+		PrefixTabPage.Controls.Add(OutputPrefixLabel);
+		PrefixTabPage.Controls.Add(OutputPrefixListBox);
+		PrefixTabPage.Controls.Add(OutputPrefixAddButton);
+		PrefixTabPage.Controls.Add(OutputPrefixRemoveButton);
+		PrefixTabPage.Controls.Add(OutputPrefixClearButton);
+		PrefixTabPage.Controls.Add(PrefixExportButton);
+		PrefixTabPage.Controls.Add(PrefixImportButton);
+		PrefixTabPage.Controls.Add(SeparatorLabel);
+		PrefixTabPage.Controls.Add(SeparatorTextBox);
+		PrefixTabPage.Location = new Point(4, 22);
+		PrefixTabPage.Name = "PrefixTabPage";
+		PrefixTabPage.Padding = new Padding(3);
+		PrefixTabPage.Size = new Size(398, 256);
+		PrefixTabPage.TabIndex = 2;
+		PrefixTabPage.Text = "前缀";
+		PrefixTabPage.UseVisualStyleBackColor = true;
+		InputPrefixLabel.AutoSize = true;
+		InputPrefixLabel.Location = new Point(6, 8);
+		InputPrefixLabel.Name = "InputPrefixLabel";
+		InputPrefixLabel.Size = new Size(53, 12);
+		InputPrefixLabel.TabIndex = 0;
+		InputPrefixLabel.Text = "收入前缀";
+		InputPrefixListBox.ItemHeight = 12;
+		InputPrefixListBox.Location = new Point(6, 26);
+		InputPrefixListBox.Name = "InputPrefixListBox";
+		InputPrefixListBox.Size = new Size(120, 160);
+		InputPrefixListBox.TabIndex = 1;
+		InputPrefixAddButton.Location = new Point(132, 26);
+		InputPrefixAddButton.Name = "InputPrefixAddButton";
+		InputPrefixAddButton.Size = new Size(56, 23);
+		InputPrefixAddButton.TabIndex = 2;
+		InputPrefixAddButton.Text = "添加";
+		InputPrefixAddButton.UseVisualStyleBackColor = true;
+		InputPrefixAddButton.Click += InputPrefixAddButton_Click;
+		InputPrefixRemoveButton.Location = new Point(132, 55);
+		InputPrefixRemoveButton.Name = "InputPrefixRemoveButton";
+		InputPrefixRemoveButton.Size = new Size(56, 23);
+		InputPrefixRemoveButton.TabIndex = 3;
+		InputPrefixRemoveButton.Text = "删除";
+		InputPrefixRemoveButton.UseVisualStyleBackColor = true;
+		InputPrefixRemoveButton.Click += InputPrefixRemoveButton_Click;
+		InputPrefixClearButton.Location = new Point(132, 84);
+		InputPrefixClearButton.Name = "InputPrefixClearButton";
+		InputPrefixClearButton.Size = new Size(56, 23);
+		InputPrefixClearButton.TabIndex = 4;
+		InputPrefixClearButton.Text = "清空";
+		InputPrefixClearButton.UseVisualStyleBackColor = true;
+		InputPrefixClearButton.Click += InputPrefixClearButton_Click;
+		OutputPrefixLabel.AutoSize = true;
+		OutputPrefixLabel.Location = new Point(204, 8);
+		OutputPrefixLabel.Name = "OutputPrefixLabel";
+		OutputPrefixLabel.Size = new Size(53, 12);
+		OutputPrefixLabel.TabIndex = 5;
+		OutputPrefixLabel.Text = "支出前缀";
+		OutputPrefixListBox.ItemHeight = 12;
+		OutputPrefixListBox.Location = new Point(204, 26);
+		OutputPrefixListBox.Name = "OutputPrefixListBox";
+		OutputPrefixListBox.Size = new Size(120, 160);
+		OutputPrefixListBox.TabIndex = 6;
+		OutputPrefixAddButton.Location = new Point(330, 26);
+		OutputPrefixAddButton.Name = "OutputPrefixAddButton";
+		OutputPrefixAddButton.Size = new Size(56, 23);
+		OutputPrefixAddButton.TabIndex = 7;
+		OutputPrefixAddButton.Text = "添加";
+		OutputPrefixAddButton.UseVisualStyleBackColor = true;
+		OutputPrefixAddButton.Click += OutputPrefixAddButton_Click;
+		OutputPrefixRemoveButton.Location = new Point(330, 55);
+		OutputPrefixRemoveButton.Name = "OutputPrefixRemoveButton";
+		OutputPrefixRemoveButton.Size = new Size(56, 23);
+		OutputPrefixRemoveButton.TabIndex = 8;
+		OutputPrefixRemoveButton.Text = "删除";
+		OutputPrefixRemoveButton.UseVisualStyleBackColor = true;
+		OutputPrefixRemoveButton.Click += OutputPrefixRemoveButton_Click;
+		OutputPrefixClearButton.Location = new Point(330, 84);
+		OutputPrefixClearButton.Name = "OutputPrefixClearButton";
+		OutputPrefixClearButton.Size = new Size(56, 23);
+		OutputPrefixClearButton.TabIndex = 9;
+		OutputPrefixClearButton.Text = "清空";
+		OutputPrefixClearButton.UseVisualStyleBackColor = true;
+		OutputPrefixClearButton.Click += OutputPrefixClearButton_Click;
+		PrefixExportButton.Location = new Point(6, 194);
+		PrefixExportButton.Name = "PrefixExportButton";
+		PrefixExportButton.Size = new Size(75, 23);
+		PrefixExportButton.TabIndex = 10;
+		PrefixExportButton.Text = "导出";
+		PrefixExportButton.UseVisualStyleBackColor = true;
+		PrefixExportButton.Click += PrefixExportButton_Click;
+		PrefixImportButton.Location = new Point(87, 194);
+		PrefixImportButton.Name = "PrefixImportButton";
+		PrefixImportButton.Size = new Size(75, 23);
+		PrefixImportButton.TabIndex = 11;
+		PrefixImportButton.Text = "导入";
+		PrefixImportButton.UseVisualStyleBackColor = true;
+		PrefixImportButton.Click += PrefixImportButton_Click;
+		SeparatorLabel.AutoSize = true;
+		SeparatorLabel.Location = new Point(6, 230);
+		SeparatorLabel.Name = "SeparatorLabel";
+		SeparatorLabel.Size = new Size(89, 12);
+		SeparatorLabel.TabIndex = 12;
+		SeparatorLabel.Text = "分段统计分隔符";
+		SeparatorTextBox.Location = new Point(101, 227);
+		SeparatorTextBox.Name = "SeparatorTextBox";
+		SeparatorTextBox.Size = new Size(289, 21);
+		SeparatorTextBox.TabIndex = 13;
 		SaveButton.Location = new Point(262, 300);
 		SaveButton.Name = "SaveButton";
 		SaveButton.Size = new Size(75, 23);
@@ -618,9 +618,9 @@ public sealed partial class SettingsForm
 		OKButton.Text = "确定(&D)";
 		OKButton.UseVisualStyleBackColor = true;
 		OKButton.Click += OKButton_Click;
-		JsonSaveFileDialog.Filter = "前缀文件 (*.txt)|*.txt|所有文件 (*.*)|*.*";
-		JsonOpenFileDialog.Filter = "前缀文件 (*.txt)|*.txt|所有文件 (*.*)|*.*";
-		CsvSaveFileDialog.Filter = "文本文件 (*.txt)|*.txt|RTF 文件 (*.rtf)|*.rtf";
+		PrefixSaveFileDialog.Filter = "前缀文件 (*.txt)|*.txt|所有文件 (*.*)|*.*";
+		PrefixOpenFileDialog.Filter = "前缀文件 (*.txt)|*.txt|所有文件 (*.*)|*.*";
+		SaveFileBrowseDialog.Filter = "文本文件 (*.txt)|*.txt|RTF 文件 (*.rtf)|*.rtf";
 		AcceptButton = OKButton;
 		AutoScaleDimensions = new SizeF(6f, 12f);
 		AutoScaleMode = AutoScaleMode.Font;
@@ -639,10 +639,10 @@ public sealed partial class SettingsForm
 		TabControl.ResumeLayout(false);
 		ViewTabPage.ResumeLayout(false);
 		ViewTabPage.PerformLayout();
-		SaveAndSendTabPage.ResumeLayout(false);
-		SaveAndSendTabPage.PerformLayout();
-		ThirdTabPage.ResumeLayout(false);
-		ThirdTabPage.PerformLayout();
+		SaveTabPage.ResumeLayout(false);
+		SaveTabPage.PerformLayout();
+		PrefixTabPage.ResumeLayout(false);
+		PrefixTabPage.PerformLayout();
 		ResumeLayout(false);
 	}
 }

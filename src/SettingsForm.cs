@@ -13,104 +13,100 @@ public sealed partial class SettingsForm : Form
 {
 	private IContainer components;
 
-	private CheckBox ShowWindowInTaskbarCheckBox;
+	private CheckBox WordWrapCheckBox;
 
-	private CheckBox DoWindowsStartupExecutionCheckBox;
+	private CheckBox AutoSaveCheckBox;
 
 	private Label SaveFileLabel;
 
 	private TextBox SaveFileTextBox;
 
-	private Button SaveFileReferenceButton;
+	private Button SaveFileBrowseButton;
 
-	private Button SaveFileUseCurrentFileNameButton;
+	private Button SaveFileDefaultButton;
 
-	private ColorDialog BackgroundColorDialog;
+	private ColorDialog ColorPickerDialog;
 
-	private Button Color1Button;
+	private Button InputColorButton;
 
-	private Button Color2Button;
+	private Button OutputColorButton;
 
-	private Label Color2Label;
+	private Label SeparatorLabel;
 
-	private TextBox Color2TextBox;
+	private TextBox SeparatorTextBox;
 
-	private Button Color2ReferenceButton;
+	private Button BackColorButton;
 
-	private Label SkipStartupListActivationColorLabel;
+	private Label InputPrefixLabel;
 
-	private ListBox SkipStartupListActivationColorListBox;
+	private ListBox InputPrefixListBox;
 
-	private Label SkipListBoxInitialActivationColorLabel;
+	private Label OutputPrefixLabel;
 
-	private ListBox SkipListBoxInitialActivationColorListBox;
+	private ListBox OutputPrefixListBox;
 
-	private Button SkipListBoxInitialActivationColorRemoveButton;
+	private Button OutputPrefixRemoveButton;
 
-	private Button SkipListBoxInitialActivationColorAddButton;
+	private Button OutputPrefixAddButton;
 
-	private Button SkipStartupListActivationColorRemoveButton;
+	private Button InputPrefixRemoveButton;
 
-	private Button SkipStartupListActivationColorAddButton;
+	private Button InputPrefixAddButton;
 
-	private Button Color1SetFromButton;
+	private Button TimeColorButton;
 
-	private SaveFileDialog JsonSaveFileDialog;
+	private SaveFileDialog PrefixSaveFileDialog;
 
-	private OpenFileDialog JsonOpenFileDialog;
+	private OpenFileDialog PrefixOpenFileDialog;
 
 	private Button OpacityButton;
 
-	private Button ExportDataButton;
+	private Button PrefixExportButton;
 
-	private Button ImportDataButton;
+	private Button PrefixImportButton;
 
-	private CheckBox DoConfirmationsCheckBox;
+	private CheckBox UsePasswordCheckBox;
 
 	private Button OKButton;
 
 	private LinkLabel AuthorLinkLabel;
 
-	private Label WebHookLabel;
+	private Label PasswordLabel;
 
-	private TextBox GoogleChatWebhookURLTextBox;
+	private TextBox PasswordTextBox;
 
-	private RadioButton DeleteDataAtOnceRadioButton;
+	private RadioButton ArchiveByMonthRadioButton;
 
-	private RadioButton DeleteDataAfterSpecifiedPeriodRadioButton;
+	private RadioButton ArchiveByWeekRadioButton;
 
-	private CheckBox DataRemovalCheckBox;
+	private CheckBox AutoArchiveCheckBox;
 
 	private Button SaveButton;
 
-	private SaveFileDialog CsvSaveFileDialog;
+	private SaveFileDialog SaveFileBrowseDialog;
 
-	private CheckBox ShowIconInSystemTrayCheckBox;
+	private CheckBox ShowFindBarCheckBox;
 
 	private TabControl TabControl;
 
 	private TabPage ViewTabPage;
 
-	private TabPage SaveAndSendTabPage;
+	private TabPage SaveTabPage;
 
-	private TabPage ThirdTabPage;
+	private TabPage PrefixTabPage;
 
-	private Button BackupExportButton;
+	private Button InputPrefixClearButton;
 
-	private Button BackupImportButton;
+	private Button OutputPrefixClearButton;
 
-	private bool IsLightTextColor;
+	private bool IsApplied;
 
-	/// <summary>
-	/// Inside this class the name Opacity refers to this field, which hides the inherited
-	/// Form.Opacity property, so reaching the window's own opacity needs base.Opacity.
-	/// </summary>
-	private OpacityForm Opacity;
+	private OpacityForm OpacityDialog;
 
 	public SettingsForm(double opacity)
 	{
 		InitializeComponent();
-		Opacity = new OpacityForm(opacity);
+		OpacityDialog = new OpacityForm(opacity);
 	}
 
 	protected override void Dispose(bool disposing)

@@ -19,12 +19,12 @@ public class SettingsTests
 
 	private static ListBox Income(Form settings)
 	{
-		return Ui.Get<ListBox>(settings, "SkipStartupListActivationColorListBox");
+		return Ui.Get<ListBox>(settings, "InputPrefixListBox");
 	}
 
 	private static ListBox Expense(Form settings)
 	{
-		return Ui.Get<ListBox>(settings, "SkipListBoxInitialActivationColorListBox");
+		return Ui.Get<ListBox>(settings, "OutputPrefixListBox");
 	}
 
 	[Fact]
@@ -36,10 +36,10 @@ public class SettingsTests
 		Assert.Equal("1.00   支出合计: 3.00   总计: -2.00", Ui.Summary(form));
 		Ui.Answer(() => Ui.Click(form, "settingsMenuItem_Click"), settings =>
 		{
-			Ui.Click(settings, "SkipStartupListActivationColorAddButton_Click");
-			Ui.Click(settings, "SkipListBoxInitialActivationColorAddButton_Click");
+			Ui.Click(settings, "InputPrefixAddButton_Click");
+			Ui.Click(settings, "OutputPrefixAddButton_Click");
 			Income(settings).SelectedItem = "+";
-			Ui.Click(settings, "SkipStartupListActivationColorRemoveButton_Click");
+			Ui.Click(settings, "InputPrefixRemoveButton_Click");
 			Ui.Click(settings, "OKButton_Click");
 		}, Name("收"), Name("支"));
 		Assert.Equal(new[] { "1", "2", "收", "支", "-" }, File.ReadAllLines(folder + Settings.Default.PrefixFile));
@@ -57,9 +57,9 @@ public class SettingsTests
 		var messages = Ui.Answer(() => Ui.Click(form, "settingsMenuItem_Click"), settings =>
 		{
 			shown = settings;
-			Ui.Click(settings, "SkipStartupListActivationColorAddButton_Click");
+			Ui.Click(settings, "InputPrefixAddButton_Click");
 			Income(settings).SelectedIndex = -1;
-			Ui.Click(settings, "SkipStartupListActivationColorRemoveButton_Click");
+			Ui.Click(settings, "InputPrefixRemoveButton_Click");
 			settings.Close();
 		}, named =>
 		{
@@ -73,7 +73,7 @@ public class SettingsTests
 		Assert.Equal(3, messages.Count);
 		Assert.Contains("+", messages[1]);
 		Assert.Equal(new[] { "+" }, Income(shown).Items.Cast<string>());
-		Assert.False(((SettingsForm)shown).nu());
+		Assert.False(((SettingsForm)shown).WasApplied());
 		Assert.Equal(new[] { "1", "1", "+", "-" }, File.ReadAllLines(Ui.Folder + Settings.Default.PrefixFile));
 		form.Close();
 	}
@@ -87,19 +87,19 @@ public class SettingsTests
 		Ui.Text(form).Text = "+1" + old + "+2";
 		var messages = Ui.Answer(() => Ui.Click(form, "settingsMenuItem_Click"), settings =>
 		{
-			TextBox separator = Ui.Get<TextBox>(settings, "Color2TextBox");
+			TextBox separator = Ui.Get<TextBox>(settings, "SeparatorTextBox");
 			foreach (string refused in new[] { "", "x+5", "-1", "[x]" })
 			{
 				separator.Text = refused;
 				Ui.Click(settings, "OKButton_Click");
-				Assert.False(((SettingsForm)settings).nu());
+				Assert.False(((SettingsForm)settings).WasApplied());
 				Assert.Equal(refused, separator.SelectedText);
 			}
 			separator.Text = "==^-==";
-			Ui.Get<CheckBox>(settings, "DoConfirmationsCheckBox").Checked = true;
+			Ui.Get<CheckBox>(settings, "UsePasswordCheckBox").Checked = true;
 			Ui.Click(settings, "OKButton_Click");
-			Assert.True(Ui.Get<TextBox>(settings, "GoogleChatWebhookURLTextBox").Enabled);
-			Ui.Get<TextBox>(settings, "GoogleChatWebhookURLTextBox").Text = "pw";
+			Assert.True(Ui.Get<TextBox>(settings, "PasswordTextBox").Enabled);
+			Ui.Get<TextBox>(settings, "PasswordTextBox").Text = "pw";
 			Ui.Click(settings, "OKButton_Click");
 		}, Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.OK));
 		Assert.Equal(7, messages.Count);
@@ -120,31 +120,31 @@ public class SettingsTests
 		Ui.Answer(() => Ui.Click(form, "settingsMenuItem_Click"), settings =>
 		{
 			shown = settings;
-			Ui.Get<Button>(settings, "Color1Button").PerformClick();
-			Ui.Get<Button>(settings, "Color2ReferenceButton").PerformClick();
-			Ui.Get<CheckBox>(settings, "ShowWindowInTaskbarCheckBox").Checked = false;
-			Ui.Get<CheckBox>(settings, "ShowIconInSystemTrayCheckBox").Checked = true;
-			Ui.Get<CheckBox>(settings, "DataRemovalCheckBox").Checked = true;
-			Ui.Get<RadioButton>(settings, "DeleteDataAfterSpecifiedPeriodRadioButton").Checked = true;
+			Ui.Get<Button>(settings, "InputColorButton").PerformClick();
+			Ui.Get<Button>(settings, "BackColorButton").PerformClick();
+			Ui.Get<CheckBox>(settings, "WordWrapCheckBox").Checked = false;
+			Ui.Get<CheckBox>(settings, "ShowFindBarCheckBox").Checked = true;
+			Ui.Get<CheckBox>(settings, "AutoArchiveCheckBox").Checked = true;
+			Ui.Get<RadioButton>(settings, "ArchiveByWeekRadioButton").Checked = true;
 			Ui.Click(settings, "OpacityButton_Click");
-			Ui.Click(settings, "SaveFileReferenceButton_Click");
+			Ui.Click(settings, "SaveFileBrowseButton_Click");
 			Ui.Click(settings, "SaveButton_Click");
-			Assert.True(((SettingsForm)settings).nu());
-			Ui.Click(settings, "SaveFileUseCurrentFileNameButton_Click");
+			Assert.True(((SettingsForm)settings).WasApplied());
+			Ui.Click(settings, "SaveFileDefaultButton_Click");
 			Ui.Click(settings, "OKButton_Click");
 		}, colour =>
 		{
-			Ui.Get<ColorDialog>(shown, "BackgroundColorDialog").Color = Color.Purple;
+			Ui.Get<ColorDialog>(shown, "ColorPickerDialog").Color = Color.Purple;
 			colour.DialogResult = DialogResult.OK;
 		}, colour =>
 		{
-			Ui.Get<ColorDialog>(shown, "BackgroundColorDialog").Color = Color.Linen;
+			Ui.Get<ColorDialog>(shown, "ColorPickerDialog").Color = Color.Linen;
 			colour.DialogResult = DialogResult.OK;
 		}, opacity =>
 		{
 			Ui.Get<TrackBar>(opacity, "Slider").Value = 50;
 			Ui.Click(opacity, "SaveButton_Click");
-		}, Ui.Pick(() => Ui.Get<SaveFileDialog>(shown, "CsvSaveFileDialog"), Ui.Folder + "elsewhere.txt"));
+		}, Ui.Pick(() => Ui.Get<SaveFileDialog>(shown, "SaveFileBrowseDialog"), Ui.Folder + "elsewhere.txt"));
 		RichTextBox box = Ui.Text(form);
 		Assert.Equal(Color.Purple.ToArgb(), Settings.Default.InputColor.ToArgb());
 		box.Select(0, 2);
@@ -170,16 +170,16 @@ public class SettingsTests
 		Ui.Answer(() => Ui.Click(form, "settingsMenuItem_Click"), settings =>
 		{
 			shown = settings;
-			Ui.Click(settings, "ExportDataButton_Click");
-			Ui.Click(settings, "BackupExportButton_Click");
-			Ui.Click(settings, "BackupImportButton_Click");
+			Ui.Click(settings, "PrefixExportButton_Click");
+			Ui.Click(settings, "InputPrefixClearButton_Click");
+			Ui.Click(settings, "OutputPrefixClearButton_Click");
 			Assert.Empty(Income(settings).Items);
 			Assert.Empty(Expense(settings).Items);
-			Ui.Click(settings, "ImportDataButton_Click");
+			Ui.Click(settings, "PrefixImportButton_Click");
 			Assert.Equal(new[] { "+", "收" }, Income(settings).Items.Cast<string>());
 			Assert.Equal(new[] { "-" }, Expense(settings).Items.Cast<string>());
 			settings.Close();
-		}, Ui.Pick(() => Ui.Get<SaveFileDialog>(shown, "JsonSaveFileDialog"), folder + "export.txt"), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.Yes), Ui.Pick(() => Ui.Get<OpenFileDialog>(shown, "JsonOpenFileDialog"), folder + "export.txt"));
+		}, Ui.Pick(() => Ui.Get<SaveFileDialog>(shown, "PrefixSaveFileDialog"), folder + "export.txt"), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.Yes), Ui.Pick(() => Ui.Get<OpenFileDialog>(shown, "PrefixOpenFileDialog"), folder + "export.txt"));
 		form.Close();
 	}
 }
