@@ -46,12 +46,12 @@ internal sealed partial class AboutForm
 		return GetAssemblyAttribute<AssemblyCopyrightAttribute>()?.Copyright ?? string.Empty;
 	}
 
-	private static string GetInformationText()
+	private static string GetAssemblyCompany()
 	{
 		return GetAssemblyAttribute<AssemblyCompanyAttribute>()?.Company ?? string.Empty;
 	}
 
-	private static string GetDescriptionText()
+	private static string GetAssemblyDescription()
 	{
 		return GetAssemblyAttribute<AssemblyDescriptionAttribute>()?.Description ?? string.Empty;
 	}
@@ -59,25 +59,25 @@ internal sealed partial class AboutForm
 	private void InitializeComponent()
 	{
 		TableLayoutPanel1 = new TableLayoutPanel();
-		ProgramInformationPictureBox = new PictureBox();
-		ProditNameLabel = new Label();
+		LogoPictureBox = new PictureBox();
+		ProductNameLabel = new Label();
 		VersionLabel = new Label();
 		CopyrightLabel = new Label();
-		InformationLabel = new Label();
-		CloseTextBox = new TextBox();
+		CompanyLabel = new Label();
+		DescriptionTextBox = new TextBox();
 		OKButton = new Button();
 		TableLayoutPanel1.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)ProgramInformationPictureBox).BeginInit();
+		((System.ComponentModel.ISupportInitialize)LogoPictureBox).BeginInit();
 		SuspendLayout();
 		TableLayoutPanel1.ColumnCount = 2;
 		TableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33f));
 		TableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 67f));
-		TableLayoutPanel1.Controls.Add(ProgramInformationPictureBox, 0, 0);
-		TableLayoutPanel1.Controls.Add(ProditNameLabel, 1, 0);
+		TableLayoutPanel1.Controls.Add(LogoPictureBox, 0, 0);
+		TableLayoutPanel1.Controls.Add(ProductNameLabel, 1, 0);
 		TableLayoutPanel1.Controls.Add(VersionLabel, 1, 1);
 		TableLayoutPanel1.Controls.Add(CopyrightLabel, 1, 2);
-		TableLayoutPanel1.Controls.Add(InformationLabel, 1, 3);
-		TableLayoutPanel1.Controls.Add(CloseTextBox, 1, 4);
+		TableLayoutPanel1.Controls.Add(CompanyLabel, 1, 3);
+		TableLayoutPanel1.Controls.Add(DescriptionTextBox, 1, 4);
 		TableLayoutPanel1.Controls.Add(OKButton, 1, 5);
 		TableLayoutPanel1.Dock = DockStyle.Fill;
 		TableLayoutPanel1.Location = new Point(9, 8);
@@ -91,23 +91,23 @@ internal sealed partial class AboutForm
 		TableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 10f));
 		TableLayoutPanel1.Size = new Size(417, 245);
 		TableLayoutPanel1.TabIndex = 0;
-		ProgramInformationPictureBox.Dock = DockStyle.Fill;
-		ProgramInformationPictureBox.Image = Resources2.dv();
-		ProgramInformationPictureBox.Location = new Point(3, 3);
-		ProgramInformationPictureBox.Name = "ProgramInformationPictureBox";
-		TableLayoutPanel1.SetRowSpan(ProgramInformationPictureBox, 6);
-		ProgramInformationPictureBox.Size = new Size(131, 239);
-		ProgramInformationPictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
-		ProgramInformationPictureBox.TabIndex = 12;
-		ProgramInformationPictureBox.TabStop = false;
-		ProditNameLabel.Dock = DockStyle.Fill;
-		ProditNameLabel.Location = new Point(143, 0);
-		ProditNameLabel.Margin = new Padding(6, 0, 3, 0);
-		ProditNameLabel.MaximumSize = new Size(0, 16);
-		ProditNameLabel.Name = "ProditNameLabel";
-		ProditNameLabel.Size = new Size(271, 16);
-		ProditNameLabel.TabIndex = 19;
-		ProditNameLabel.TextAlign = ContentAlignment.MiddleLeft;
+		LogoPictureBox.Dock = DockStyle.Fill;
+		LogoPictureBox.Image = Resources2.dv();
+		LogoPictureBox.Location = new Point(3, 3);
+		LogoPictureBox.Name = "LogoPictureBox";
+		TableLayoutPanel1.SetRowSpan(LogoPictureBox, 6);
+		LogoPictureBox.Size = new Size(131, 239);
+		LogoPictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
+		LogoPictureBox.TabIndex = 12;
+		LogoPictureBox.TabStop = false;
+		ProductNameLabel.Dock = DockStyle.Fill;
+		ProductNameLabel.Location = new Point(143, 0);
+		ProductNameLabel.Margin = new Padding(6, 0, 3, 0);
+		ProductNameLabel.MaximumSize = new Size(0, 16);
+		ProductNameLabel.Name = "ProductNameLabel";
+		ProductNameLabel.Size = new Size(271, 16);
+		ProductNameLabel.TabIndex = 19;
+		ProductNameLabel.TextAlign = ContentAlignment.MiddleLeft;
 		VersionLabel.Dock = DockStyle.Fill;
 		VersionLabel.Location = new Point(143, 24);
 		VersionLabel.Margin = new Padding(6, 0, 3, 0);
@@ -124,24 +124,24 @@ internal sealed partial class AboutForm
 		CopyrightLabel.Size = new Size(271, 16);
 		CopyrightLabel.TabIndex = 21;
 		CopyrightLabel.TextAlign = ContentAlignment.MiddleLeft;
-		InformationLabel.Dock = DockStyle.Fill;
-		InformationLabel.Location = new Point(143, 72);
-		InformationLabel.Margin = new Padding(6, 0, 3, 0);
-		InformationLabel.MaximumSize = new Size(0, 16);
-		InformationLabel.Name = "InformationLabel";
-		InformationLabel.Size = new Size(271, 16);
-		InformationLabel.TabIndex = 22;
-		InformationLabel.TextAlign = ContentAlignment.MiddleLeft;
-		CloseTextBox.Dock = DockStyle.Fill;
-		CloseTextBox.Location = new Point(143, 99);
-		CloseTextBox.Margin = new Padding(6, 3, 3, 3);
-		CloseTextBox.Multiline = true;
-		CloseTextBox.Name = "CloseTextBox";
-		CloseTextBox.ReadOnly = true;
-		CloseTextBox.ScrollBars = ScrollBars.Both;
-		CloseTextBox.Size = new Size(271, 116);
-		CloseTextBox.TabIndex = 23;
-		CloseTextBox.TabStop = false;
+		CompanyLabel.Dock = DockStyle.Fill;
+		CompanyLabel.Location = new Point(143, 72);
+		CompanyLabel.Margin = new Padding(6, 0, 3, 0);
+		CompanyLabel.MaximumSize = new Size(0, 16);
+		CompanyLabel.Name = "CompanyLabel";
+		CompanyLabel.Size = new Size(271, 16);
+		CompanyLabel.TabIndex = 22;
+		CompanyLabel.TextAlign = ContentAlignment.MiddleLeft;
+		DescriptionTextBox.Dock = DockStyle.Fill;
+		DescriptionTextBox.Location = new Point(143, 99);
+		DescriptionTextBox.Margin = new Padding(6, 3, 3, 3);
+		DescriptionTextBox.Multiline = true;
+		DescriptionTextBox.Name = "DescriptionTextBox";
+		DescriptionTextBox.ReadOnly = true;
+		DescriptionTextBox.ScrollBars = ScrollBars.Both;
+		DescriptionTextBox.Size = new Size(271, 116);
+		DescriptionTextBox.TabIndex = 23;
+		DescriptionTextBox.TabStop = false;
 		OKButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		OKButton.DialogResult = DialogResult.Cancel;
 		OKButton.Location = new Point(339, 221);
@@ -166,7 +166,7 @@ internal sealed partial class AboutForm
 		StartPosition = FormStartPosition.CenterParent;
 		TableLayoutPanel1.ResumeLayout(false);
 		TableLayoutPanel1.PerformLayout();
-		((System.ComponentModel.ISupportInitialize)ProgramInformationPictureBox).EndInit();
+		((System.ComponentModel.ISupportInitialize)LogoPictureBox).EndInit();
 		ResumeLayout(false);
 	}
 }

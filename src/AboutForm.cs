@@ -11,30 +11,30 @@ internal sealed partial class AboutForm : Form
 
 	private TableLayoutPanel TableLayoutPanel1;
 
-	private Label ProditNameLabel;
+	private Label ProductNameLabel;
 
 	private Label VersionLabel;
 
 	private Label CopyrightLabel;
 
-	private Label InformationLabel;
+	private Label CompanyLabel;
 
-	private TextBox CloseTextBox;
+	private TextBox DescriptionTextBox;
 
 	private Button OKButton;
 
-	private PictureBox ProgramInformationPictureBox;
+	private PictureBox LogoPictureBox;
 
 	public AboutForm()
 	{
 		// This call creates the controls, so the label assignments that follow must come after it.
 		InitializeComponent();
 		Text = string.Format(ResourceStrings.Lookup(328534573), GetAssemblyTitle());
-		ProditNameLabel.Text = GetAssemblyProduct();
+		ProductNameLabel.Text = GetAssemblyProduct();
 		VersionLabel.Text = string.Format(ResourceStrings.Lookup(328534576), GetAssemblyVersion());
 		CopyrightLabel.Text = GetAssemblyCopyright();
-		InformationLabel.Text = GetInformationText();
-		CloseTextBox.Text = GetDescriptionText();
+		CompanyLabel.Text = GetAssemblyCompany();
+		DescriptionTextBox.Text = GetAssemblyDescription();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -11,24 +11,24 @@ using System.Windows.Forms;
 
 public sealed class NamePromptForm : Form
 {
-	private readonly string[] oldVersionNames;
+	private readonly string[] existingNames;
 
 	private bool confirmed;
 
 	private IContainer components;
 
-	private Label ChangeInformationLabel;
+	private Label NameLabel;
 
-	private TextBox RuleTextBox;
+	private TextBox NameTextBox;
 
 	private Button SaveButton;
 
 	private Button CancelButton;
 
-	public NamePromptForm(string[] myOldVersioNameList)
+	public NamePromptForm(string[] names)
 	{
 		InitializeComponent();
-		oldVersionNames = myOldVersioNameList;
+		existingNames = names;
 	}
 
 	public bool WasConfirmed()
@@ -38,7 +38,7 @@ public sealed class NamePromptForm : Form
 
 	public string GetEnteredName()
 	{
-		return RuleTextBox.Text;
+		return NameTextBox.Text;
 	}
 
 	private void CancelButton_Click(object sender, EventArgs e)
@@ -49,23 +49,22 @@ public sealed class NamePromptForm : Form
 
 	private void SaveButton_Click(object sender, EventArgs e)
 	{
-		if (RuleTextBox.Text.Trim() == string.Empty)
+		if (NameTextBox.Text.Trim() == string.Empty)
 		{
 			MessageBox.Show(ResourceStrings.Lookup(328536227), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-			RuleTextBox.SelectAll();
-			RuleTextBox.Focus();
+			NameTextBox.SelectAll();
+			NameTextBox.Focus();
 			return;
 		}
-		string[] names = oldVersionNames;
-		foreach (string text in names)
+		foreach (string name in existingNames)
 		{
 			// This is a case-sensitive suffix test: with "_old" in the list, "memo_old" is refused
 			// and the text is reselected for editing.
-			if (RuleTextBox.Text.EndsWith(text))
+			if (NameTextBox.Text.EndsWith(name))
 			{
-				MessageBox.Show(ResourceStrings.Lookup(328536192) + text + ResourceStrings.Lookup(328536289), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				RuleTextBox.SelectAll();
-				RuleTextBox.Focus();
+				MessageBox.Show(ResourceStrings.Lookup(328536192) + name + ResourceStrings.Lookup(328536289), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				NameTextBox.SelectAll();
+				NameTextBox.Focus();
 				return;
 			}
 		}
@@ -85,21 +84,21 @@ public sealed class NamePromptForm : Form
 	private void InitializeComponent()
 	{
 		ComponentResourceManager resources = new ComponentResourceManager(typeof(NamePromptForm));
-		ChangeInformationLabel = new Label();
-		RuleTextBox = new TextBox();
+		NameLabel = new Label();
+		NameTextBox = new TextBox();
 		SaveButton = new Button();
 		CancelButton = new Button();
 		SuspendLayout();
-		ChangeInformationLabel.AutoSize = true;
-		ChangeInformationLabel.Location = new Point(10, 11);
-		ChangeInformationLabel.Name = ResourceStrings.Lookup(328536282);
-		ChangeInformationLabel.Size = new Size(137, 12);
-		ChangeInformationLabel.TabIndex = 0;
-		ChangeInformationLabel.Text = ResourceStrings.Lookup(328536279);
-		RuleTextBox.Location = new Point(153, 7);
-		RuleTextBox.Name = ResourceStrings.Lookup(328536112);
-		RuleTextBox.Size = new Size(100, 21);
-		RuleTextBox.TabIndex = 1;
+		NameLabel.AutoSize = true;
+		NameLabel.Location = new Point(10, 11);
+		NameLabel.Name = ResourceStrings.Lookup(328536282);
+		NameLabel.Size = new Size(137, 12);
+		NameLabel.TabIndex = 0;
+		NameLabel.Text = ResourceStrings.Lookup(328536279);
+		NameTextBox.Location = new Point(153, 7);
+		NameTextBox.Name = ResourceStrings.Lookup(328536112);
+		NameTextBox.Size = new Size(100, 21);
+		NameTextBox.TabIndex = 1;
 		SaveButton.Location = new Point(97, 34);
 		SaveButton.Name = ResourceStrings.Lookup(328533047);
 		SaveButton.Size = new Size(75, 23);
@@ -122,8 +121,8 @@ public sealed class NamePromptForm : Form
 		ClientSize = new Size(262, 64);
 		Controls.Add(CancelButton);
 		Controls.Add(SaveButton);
-		Controls.Add(RuleTextBox);
-		Controls.Add(ChangeInformationLabel);
+		Controls.Add(NameTextBox);
+		Controls.Add(NameLabel);
 		FormBorderStyle = FormBorderStyle.FixedToolWindow;
 		Icon = (Icon)resources.GetObject(ResourceStrings.Lookup(328532508));
 		Name = ResourceStrings.Lookup(328536068);

@@ -12,11 +12,11 @@ public sealed partial class PromptForm
 {
 	private void OKButton_Click(object sender, EventArgs e)
 	{
-		if (ManyDigitsTextBox.Text != Settings.Default.Password)
+		if (PasswordTextBox.Text != Settings.Default.Password)
 		{
 			MessageBox.Show("口令错误，请重新输入。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-			ManyDigitsTextBox.SelectAll();
-			ManyDigitsTextBox.Focus();
+			PasswordTextBox.SelectAll();
+			PasswordTextBox.Focus();
 			return;
 		}
 		MainForm.saveOnExit = true;
@@ -44,8 +44,8 @@ public sealed partial class PromptForm
 	private void InitializeComponent()
 	{
 		DescriptionLabel = new Label();
-		ManyDigitsLabel = new Label();
-		ManyDigitsTextBox = new TextBox();
+		PasswordLabel = new Label();
+		PasswordTextBox = new TextBox();
 		OKButton = new Button();
 		CancelButton = new Button();
 		SuspendLayout();
@@ -55,17 +55,17 @@ public sealed partial class PromptForm
 		DescriptionLabel.Size = new Size(173, 12);
 		DescriptionLabel.TabIndex = 0;
 		DescriptionLabel.Text = "请输入口令以打开记录：";
-		ManyDigitsLabel.AutoSize = true;
-		ManyDigitsLabel.Location = new Point(10, 37);
-		ManyDigitsLabel.Name = "ManyDigitsLabel";
-		ManyDigitsLabel.Size = new Size(29, 12);
-		ManyDigitsLabel.TabIndex = 1;
-		ManyDigitsLabel.Text = "口令";
-		ManyDigitsTextBox.Location = new Point(45, 33);
-		ManyDigitsTextBox.Name = "ManyDigitsTextBox";
-		ManyDigitsTextBox.PasswordChar = '*';
-		ManyDigitsTextBox.Size = new Size(208, 21);
-		ManyDigitsTextBox.TabIndex = 2;
+		PasswordLabel.AutoSize = true;
+		PasswordLabel.Location = new Point(10, 37);
+		PasswordLabel.Name = "PasswordLabel";
+		PasswordLabel.Size = new Size(29, 12);
+		PasswordLabel.TabIndex = 1;
+		PasswordLabel.Text = "口令";
+		PasswordTextBox.Location = new Point(45, 33);
+		PasswordTextBox.Name = "PasswordTextBox";
+		PasswordTextBox.PasswordChar = '*';
+		PasswordTextBox.Size = new Size(208, 21);
+		PasswordTextBox.TabIndex = 2;
 		OKButton.Location = new Point(97, 62);
 		OKButton.Name = "OKButton";
 		OKButton.Size = new Size(75, 23);
@@ -88,8 +88,8 @@ public sealed partial class PromptForm
 		ClientSize = new Size(262, 93);
 		Controls.Add(CancelButton);
 		Controls.Add(OKButton);
-		Controls.Add(ManyDigitsTextBox);
-		Controls.Add(ManyDigitsLabel);
+		Controls.Add(PasswordTextBox);
+		Controls.Add(PasswordLabel);
 		Controls.Add(DescriptionLabel);
 		FormBorderStyle = FormBorderStyle.FixedToolWindow;
 		Name = "PromptForm";

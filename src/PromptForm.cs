@@ -10,11 +10,11 @@ public sealed partial class PromptForm : Form
 {
 	private IContainer components;
 
-	private Label ManyDigitsLabel;
+	private Label PasswordLabel;
 
 	private Label DescriptionLabel;
 
-	private TextBox ManyDigitsTextBox;
+	private TextBox PasswordTextBox;
 
 	private Button OKButton;
 

@@ -12,17 +12,17 @@ public sealed partial class ReportForm
 {
 	private void SaveButton_Click(object sender, EventArgs e)
 	{
-		CsvSaveFileDialog.Filter = "文本文件 (*.txt)|*.txt|所有文件 (*.*)|*.*";
-		if (isReady && CsvSaveFileDialog.ShowDialog() == DialogResult.OK)
+		ReportSaveFileDialog.Filter = "文本文件 (*.txt)|*.txt|所有文件 (*.*)|*.*";
+		if (isReady && ReportSaveFileDialog.ShowDialog() == DialogResult.OK)
 		{
-			WriteFile(CsvSaveFileDialog.FileName, ConfirmationTextBox.Text);
+			WriteFile(ReportSaveFileDialog.FileName, ReportTextBox.Text);
 		}
 	}
 
 	private void CsvButton_Click(object sender, EventArgs e)
 	{
-		CsvSaveFileDialog.Filter = "CSV 文件 (*.csv)|*.csv|所有文件 (*.*)|*.*";
-		if (isReady && CsvSaveFileDialog.ShowDialog() == DialogResult.OK)
+		ReportSaveFileDialog.Filter = "CSV 文件 (*.csv)|*.csv|所有文件 (*.*)|*.*";
+		if (isReady && ReportSaveFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			StringBuilder builder = new StringBuilder();
 			foreach (ResultRow row in rows)
@@ -30,7 +30,7 @@ public sealed partial class ReportForm
 				builder.AppendLine(ToCsvLine(row));
 			}
 			builder.AppendLine(ToCsvLine(totalRow));
-			WriteFile(CsvSaveFileDialog.FileName, builder.ToString());
+			WriteFile(ReportSaveFileDialog.FileName, builder.ToString());
 		}
 	}
 
@@ -71,11 +71,11 @@ public sealed partial class ReportForm
 	private void InitializeComponent()
 	{
 		Label = new Label();
-		ConfirmationTextBox = new TextBox();
+		ReportTextBox = new TextBox();
 		SaveButton = new Button();
 		CsvButton = new Button();
 		CancelButton = new Button();
-		CsvSaveFileDialog = new SaveFileDialog();
+		ReportSaveFileDialog = new SaveFileDialog();
 		SuspendLayout();
 		Label.AutoSize = true;
 		Label.Location = new Point(10, 11);
@@ -83,14 +83,14 @@ public sealed partial class ReportForm
 		Label.Size = new Size(59, 12);
 		Label.TabIndex = 0;
 		Label.Text = "统计结果：";
-		ConfirmationTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		ConfirmationTextBox.Location = new Point(12, 30);
-		ConfirmationTextBox.Multiline = true;
-		ConfirmationTextBox.Name = "ConfirmationTextBox";
-		ConfirmationTextBox.ReadOnly = true;
-		ConfirmationTextBox.ScrollBars = ScrollBars.Both;
-		ConfirmationTextBox.Size = new Size(400, 250);
-		ConfirmationTextBox.TabIndex = 1;
+		ReportTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		ReportTextBox.Location = new Point(12, 30);
+		ReportTextBox.Multiline = true;
+		ReportTextBox.Name = "ReportTextBox";
+		ReportTextBox.ReadOnly = true;
+		ReportTextBox.ScrollBars = ScrollBars.Both;
+		ReportTextBox.Size = new Size(400, 250);
+		ReportTextBox.TabIndex = 1;
 		SaveButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		SaveButton.Location = new Point(175, 289);
 		SaveButton.Name = "SaveButton";
@@ -123,7 +123,7 @@ public sealed partial class ReportForm
 		Controls.Add(CancelButton);
 		Controls.Add(CsvButton);
 		Controls.Add(SaveButton);
-		Controls.Add(ConfirmationTextBox);
+		Controls.Add(ReportTextBox);
 		Controls.Add(Label);
 		MinimizeBox = false;
 		Name = "ReportForm";

@@ -16,7 +16,7 @@ public sealed partial class ReportForm : Form
 {
 	private IContainer components;
 
-	private TextBox ConfirmationTextBox;
+	private TextBox ReportTextBox;
 
 	private Label Label;
 
@@ -24,7 +24,7 @@ public sealed partial class ReportForm : Form
 
 	private Button CancelButton;
 
-	private SaveFileDialog CsvSaveFileDialog;
+	private SaveFileDialog ReportSaveFileDialog;
 
 	private Button CsvButton;
 
@@ -45,25 +45,24 @@ public sealed partial class ReportForm : Form
 		InitializeComponent();
 	}
 
-	public ReportForm(string textData, string coreData)
+	public ReportForm(string title, string text)
 		: this()
 	{
-		Text = textData;
-		SharedState.ParseEntry(coreData, out var first, out var second, out var label);
+		Text = title;
+		SharedState.ParseEntry(text, out var first, out var second, out var label);
 		rows.Add(new ResultRow(label, first.ToString(ResourceStrings.Lookup(328536005)), second.ToString(ResourceStrings.Lookup(328536005)), (first - second).ToString(ResourceStrings.Lookup(328536005))));
-		TextBox confirmationTextBox = ConfirmationTextBox;
-		confirmationTextBox.Text = ResourceStrings.Lookup(328536016) + label + ResourceStrings.Lookup(328535847) + first.ToString(ResourceStrings.Lookup(328536005)) + ResourceStrings.Lookup(328535860) + second.ToString(ResourceStrings.Lookup(328536005)) + ResourceStrings.Lookup(328535835) + (first - second).ToString(ResourceStrings.Lookup(328536005)) + ResourceStrings.Lookup(328535918) + Application.ProductName + ResourceStrings.Lookup(328535879) + DateTime.Now;
+		ReportTextBox.Text = ResourceStrings.Lookup(328536016) + label + ResourceStrings.Lookup(328535847) + first.ToString(ResourceStrings.Lookup(328536005)) + ResourceStrings.Lookup(328535860) + second.ToString(ResourceStrings.Lookup(328536005)) + ResourceStrings.Lookup(328535835) + (first - second).ToString(ResourceStrings.Lookup(328536005)) + ResourceStrings.Lookup(328535918) + Application.ProductName + ResourceStrings.Lookup(328535879) + DateTime.Now;
 		// A zero-length selection at the end leaves the caret after the timestamp instead of
 		// selecting the whole text.
-		ConfirmationTextBox.Select(ConfirmationTextBox.Text.Length, 0);
+		ReportTextBox.Select(ReportTextBox.Text.Length, 0);
 		isReady = true;
 	}
 
-	public ReportForm(string textCheckData, string multipleDataString, string lineBreakMarkString)
+	public ReportForm(string title, string text, string separator)
 		: this()
 	{
-		Text = textCheckData;
-		string allDataString = multipleDataString;
+		Text = title;
+		string wholeText = text;
 		string format = ResourceStrings.Lookup(328536005);
 		int count = 0;
 		int index;
@@ -73,23 +72,23 @@ public sealed partial class ReportForm : Form
 		// Each pass parses the text before the next marker, then drops that text together with the
 		// marker. For example, "A" + mark + "B" gives entry 1 from "A" inside the loop and leaves
 		// "B" for the step after it.
-		while ((index = multipleDataString.IndexOf(lineBreakMarkString)) != -1)
+		while ((index = text.IndexOf(separator)) != -1)
 		{
-			SharedState.ParseEntry(multipleDataString.Substring(0, index), out first, out second, out label);
+			SharedState.ParseEntry(text.Substring(0, index), out first, out second, out label);
 			rows.Add(new ResultRow(label, first.ToString(format), second.ToString(format), (first - second).ToString(format)));
-			ConfirmationTextBox.Text = ConfirmationTextBox.Text + ResourceStrings.Lookup(328535894) + (++count).ToString() + ResourceStrings.Lookup(328534189) + label + ResourceStrings.Lookup(328535847) + first.ToString(format) + ResourceStrings.Lookup(328535860) + second.ToString(format) + ResourceStrings.Lookup(328535835) + (first - second).ToString(format) + ResourceStrings.Lookup(328534196);
-			multipleDataString = multipleDataString.Substring(index + lineBreakMarkString.Length);
+			ReportTextBox.Text = ReportTextBox.Text + ResourceStrings.Lookup(328535894) + (++count).ToString() + ResourceStrings.Lookup(328534189) + label + ResourceStrings.Lookup(328535847) + first.ToString(format) + ResourceStrings.Lookup(328535860) + second.ToString(format) + ResourceStrings.Lookup(328535835) + (first - second).ToString(format) + ResourceStrings.Lookup(328534196);
+			text = text.Substring(index + separator.Length);
 		}
-		SharedState.ParseEntry(multipleDataString, out first, out second, out label);
+		SharedState.ParseEntry(text, out first, out second, out label);
 		rows.Add(new ResultRow(label, first.ToString(format), second.ToString(format), (first - second).ToString(format)));
-		ConfirmationTextBox.Text = ConfirmationTextBox.Text + ResourceStrings.Lookup(328535894) + (++count).ToString() + ResourceStrings.Lookup(328534189) + label + ResourceStrings.Lookup(328535847) + first.ToString(format) + ResourceStrings.Lookup(328535860) + second.ToString(format) + ResourceStrings.Lookup(328535835) + (first - second).ToString(format) + ResourceStrings.Lookup(328534149);
+		ReportTextBox.Text = ReportTextBox.Text + ResourceStrings.Lookup(328535894) + (++count).ToString() + ResourceStrings.Lookup(328534189) + label + ResourceStrings.Lookup(328535847) + first.ToString(format) + ResourceStrings.Lookup(328535860) + second.ToString(format) + ResourceStrings.Lookup(328535835) + (first - second).ToString(format) + ResourceStrings.Lookup(328534149);
 		// Runs the two-output ParseEntry overload over the untouched full string kept in
-		// allDataString, and its results fill the total row.
-		SharedState.ParseEntry(allDataString, out first, out second);
+		// wholeText, and its results fill the total row.
+		SharedState.ParseEntry(wholeText, out first, out second);
 		totalRow = new ResultRow(string.Empty, first.ToString(format), second.ToString(format), (first - second).ToString(format));
-		ConfirmationTextBox.Text = ConfirmationTextBox.Text + ResourceStrings.Lookup(328534260) + first.ToString(format) + ResourceStrings.Lookup(328535860) + second.ToString(format) + ResourceStrings.Lookup(328535835) + (first - second).ToString(format) + ResourceStrings.Lookup(328534196);
-		ConfirmationTextBox.Text = ConfirmationTextBox.Text + ResourceStrings.Lookup(328534209) + Application.ProductName + ResourceStrings.Lookup(328535879) + DateTime.Now;
-		ConfirmationTextBox.Select(ConfirmationTextBox.Text.Length, 0);
+		ReportTextBox.Text = ReportTextBox.Text + ResourceStrings.Lookup(328534260) + first.ToString(format) + ResourceStrings.Lookup(328535860) + second.ToString(format) + ResourceStrings.Lookup(328535835) + (first - second).ToString(format) + ResourceStrings.Lookup(328534196);
+		ReportTextBox.Text = ReportTextBox.Text + ResourceStrings.Lookup(328534209) + Application.ProductName + ResourceStrings.Lookup(328535879) + DateTime.Now;
+		ReportTextBox.Select(ReportTextBox.Text.Length, 0);
 		isReady = true;
 	}
 

@@ -40,7 +40,7 @@ public class DialogTests
 		Settings.Default.Password = "secret";
 		PromptForm prompt = new PromptForm();
 		prompt.Show();
-		TextBox password = Ui.Get<TextBox>(prompt, "ManyDigitsTextBox");
+		TextBox password = Ui.Get<TextBox>(prompt, "PasswordTextBox");
 		password.Text = "wrong";
 		Assert.Single(Ui.Answer(() => Ui.Click(prompt, "OKButton_Click"), Ui.Reply(DialogResult.OK)));
 		Assert.Equal("wrong", password.SelectedText);
@@ -53,7 +53,7 @@ public class DialogTests
 		{
 			Assert.False(MainForm.saveOnExit);
 			Assert.Equal(string.Empty, Ui.Text((MainForm)Application.OpenForms[0]).Text);
-			Ui.Get<TextBox>(dialog, "ManyDigitsTextBox").Text = "secret";
+			Ui.Get<TextBox>(dialog, "PasswordTextBox").Text = "secret";
 			Ui.Click(dialog, "OKButton_Click");
 		});
 		Assert.True(MainForm.saveOnExit);
@@ -69,9 +69,9 @@ public class DialogTests
 		MainForm form = Ui.Start();
 		Ui.Answer(() => Ui.Click(form, "aboutMenuItem_Click"), about =>
 		{
-			Assert.Equal(typeof(MainForm).Assembly.GetName().Name, Ui.Get<Label>(about, "ProditNameLabel").Text);
-			Assert.NotEqual(string.Empty, Ui.Get<TextBox>(about, "CloseTextBox").Text);
-			Assert.NotNull(Ui.Get<PictureBox>(about, "ProgramInformationPictureBox").Image);
+			Assert.Equal(typeof(MainForm).Assembly.GetName().Name, Ui.Get<Label>(about, "ProductNameLabel").Text);
+			Assert.NotEqual(string.Empty, Ui.Get<TextBox>(about, "DescriptionTextBox").Text);
+			Assert.NotNull(Ui.Get<PictureBox>(about, "LogoPictureBox").Image);
 			Ui.Click(about, "OKButton_Click");
 		});
 		form.Close();

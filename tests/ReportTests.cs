@@ -64,11 +64,11 @@ public class ReportTests
 		Ui.Answer(() => Ui.Click(form, "showAllSource_Click"), shown =>
 		{
 			report = shown;
-			text = Ui.Get<TextBox>(report, "ConfirmationTextBox").Text;
+			text = Ui.Get<TextBox>(report, "ReportTextBox").Text;
 			Ui.Click(report, "CsvButton_Click");
 			Ui.Click(report, "SaveButton_Click");
 			report.Close();
-		}, Ui.Pick(() => Ui.Get<SaveFileDialog>(report, "CsvSaveFileDialog"), folder + "r.csv"), Ui.Pick(() => Ui.Get<SaveFileDialog>(report, "CsvSaveFileDialog"), folder + "r.txt"));
+		}, Ui.Pick(() => Ui.Get<SaveFileDialog>(report, "ReportSaveFileDialog"), folder + "r.csv"), Ui.Pick(() => Ui.Get<SaveFileDialog>(report, "ReportSaveFileDialog"), folder + "r.txt"));
 		Assert.Equal(new[] { "\"x,\"\"y\"\"\",10,0,10", ",0,3,-3", ",10,3,7" }, File.ReadAllLines(folder + "r.csv"));
 		Assert.Equal(text, File.ReadAllText(folder + "r.txt"));
 		Assert.True(Ui.Get<bool>(report, "saved"));

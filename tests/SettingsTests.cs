@@ -12,7 +12,7 @@ public class SettingsTests
 	{
 		return prompt =>
 		{
-			Ui.Get<TextBox>(prompt, "RuleTextBox").Text = name;
+			Ui.Get<TextBox>(prompt, "NameTextBox").Text = name;
 			Ui.Click(prompt, "SaveButton_Click");
 		};
 	}
@@ -64,9 +64,9 @@ public class SettingsTests
 		}, named =>
 		{
 			prompt = named;
-			Ui.Get<TextBox>(named, "RuleTextBox").Text = " ";
+			Ui.Get<TextBox>(named, "NameTextBox").Text = " ";
 			Ui.Click(named, "SaveButton_Click");
-			Ui.Get<TextBox>(named, "RuleTextBox").Text = "a+";
+			Ui.Get<TextBox>(named, "NameTextBox").Text = "a+";
 			Ui.Click(named, "SaveButton_Click");
 			Ui.Click(named, "CancelButton_Click");
 		}, Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.OK));
