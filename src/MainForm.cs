@@ -6,8 +6,8 @@
  * richTextBox_TextChanged(true) for a full recolour, while selectionStatsEnabled keeps the
  * selection-total handler quiet during the colouring selections. Load reads settings, the prefix
  * file and the auto-save file and may offer to archive, and FormClosed writes the auto-save file
- * and settings back. Insert, clipboard and file commands all pass through GoToBottom or
- * RichBoxInfo.
+ * and settings back. Insert, clipboard and file commands all pass through InsertAtCaret, SaveToFile
+ * or LoadFiles.
  */
 using System;
 using System.Collections.Generic;
@@ -557,7 +557,7 @@ clockLabel.ToolTipText = ResourceStrings.Lookup(328536552);
 clockLabel.Click += new EventHandler(insertPickedDate_Click);
 statusSourceButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 statusSourceButton.DropDownItems.AddRange(new ToolStripItem[] { statusSourceAllItem, statusSourceSelectedItem });
-statusSourceButton.Image = (Image)Resources2.dn();
+statusSourceButton.Image = Resources2.dn();
 statusSourceButton.ImageTransparentColor = Color.Magenta;
 statusSourceButton.Name = ResourceStrings.Lookup(328536387);
 statusSourceButton.Size = new System.Drawing.Size(32, 20);
@@ -859,7 +859,7 @@ toolStrip.TabIndex = 0;
 toolStrip.Text = ResourceStrings.Lookup(328539227);
 helpSplitButton.Alignment = ToolStripItemAlignment.Right;
 helpSplitButton.DropDownItems.AddRange(new ToolStripItem[] { helpAboutItem, helpSplitSeparator, helpSoftwareItem, helpCupisItem });
-helpSplitButton.Image = (Image)Resources2.dv();
+helpSplitButton.Image = Resources2.dv();
 helpSplitButton.ImageTransparentColor = Color.Magenta;
 helpSplitButton.Name = ResourceStrings.Lookup(328540406);
 helpSplitButton.Size = new System.Drawing.Size(64, 64);
@@ -880,7 +880,7 @@ helpCupisItem.Name = ResourceStrings.Lookup(328540229);
 helpCupisItem.Size = new System.Drawing.Size(178, 22);
 helpCupisItem.Text = ResourceStrings.Lookup(328540320);
 helpCupisItem.Click += new EventHandler(cupisMenuItem_Click);
-clearButton.Image = (Image)Resources2.dw();
+clearButton.Image = Resources2.dw();
 clearButton.ImageTransparentColor = Color.Magenta;
 clearButton.Name = ResourceStrings.Lookup(328540582);
 clearButton.Size = new System.Drawing.Size(52, 64);
@@ -888,7 +888,7 @@ clearButton.Text = ResourceStrings.Lookup(328533551);
 clearButton.TextImageRelation = TextImageRelation.ImageAboveText;
 clearButton.Click += new EventHandler(clearMenuItem_Click);
 importDropDown.DropDownItems.AddRange(new ToolStripItem[] { importOpenItem, importClipboardItem });
-importDropDown.Image = (Image)Resources2.dx();
+importDropDown.Image = Resources2.dx();
 importDropDown.ImageTransparentColor = Color.Magenta;
 importDropDown.Name = ResourceStrings.Lookup(328540559);
 importDropDown.Size = new System.Drawing.Size(61, 64);
@@ -903,7 +903,7 @@ importClipboardItem.Size = new System.Drawing.Size(160, 22);
 importClipboardItem.Text = ResourceStrings.Lookup(328539422);
 importClipboardItem.Click += new EventHandler(loadClipboardMenuItem_Click);
 exportDropDown.DropDownItems.AddRange(new ToolStripItem[] { exportSaveItem, exportClipboardItem });
-exportDropDown.Image = (Image)Resources2.dz();
+exportDropDown.Image = Resources2.dz();
 exportDropDown.ImageTransparentColor = Color.Magenta;
 exportDropDown.Name = ResourceStrings.Lookup(328540424);
 exportDropDown.Size = new System.Drawing.Size(61, 64);
@@ -920,7 +920,7 @@ exportClipboardItem.Click += new EventHandler(copyAllMenuItem_Click);
 toolStripSeparator1.Name = ResourceStrings.Lookup(328540852);
 toolStripSeparator1.Size = new System.Drawing.Size(6, 67);
 findButton.CheckOnClick = true;
-findButton.Image = (Image)Resources2.ea();
+findButton.Image = Resources2.ea();
 findButton.ImageTransparentColor = Color.Magenta;
 findButton.Name = ResourceStrings.Lookup(328540909);
 findButton.Size = new System.Drawing.Size(52, 64);
@@ -928,7 +928,7 @@ findButton.Text = ResourceStrings.Lookup(328540873);
 findButton.TextImageRelation = TextImageRelation.ImageAboveText;
 findButton.CheckedChanged += new EventHandler(findButton_CheckedChanged);
 insertSplitButton.DropDownItems.AddRange(new ToolStripItem[] { insertDateItem, insertTimeItem, insertWeekdayItem, insertSeparator1, insertDateTimeItem, insertDateWeekdayItem, insertDateTimeWeekdayItem, insertSeparator2, insertPickDateItem });
-insertSplitButton.Image = (Image)Resources2.dp();
+insertSplitButton.Image = Resources2.dp();
 insertSplitButton.ImageTransparentColor = Color.Magenta;
 insertSplitButton.Name = ResourceStrings.Lookup(328540868);
 insertSplitButton.Size = new System.Drawing.Size(64, 64);
@@ -969,7 +969,7 @@ insertPickDateItem.Size = new System.Drawing.Size(244, 22);
 insertPickDateItem.Text = ResourceStrings.Lookup(328538765);
 insertPickDateItem.Click += new EventHandler(insertPickedDate_Click);
 editDropDown.DropDownItems.AddRange(new ToolStripItem[] { editInsertSeparatorItem, editInsertTagItem, editSeparator1, editUndoItem, editRedoItem, editSeparator2, editCutItem, editCopyItem, editPasteItem, editSeparator3, editSelectAllItem, editClearItem, editSeparator4, editRestoreItem, editSeparator5, editOpacityItem });
-editDropDown.Image = (Image)Resources2.dq();
+editDropDown.Image = Resources2.dq();
 editDropDown.ImageTransparentColor = Color.Magenta;
 editDropDown.Name = ResourceStrings.Lookup(328543370);
 editDropDown.Size = new System.Drawing.Size(61, 64);
@@ -1030,7 +1030,7 @@ editOpacityItem.Size = new System.Drawing.Size(214, 22);
 editOpacityItem.Text = ResourceStrings.Lookup(328541696);
 editOpacityItem.Click += new EventHandler(opacityMenuItem_Click);
 sourceSplitButton.DropDownItems.AddRange(new ToolStripItem[] { sourceAllItem, sourceSelectedItem, sourceSeparator, sourcePreviewItem });
-sourceSplitButton.Image = (Image)Resources2.dm();
+sourceSplitButton.Image = Resources2.dm();
 sourceSplitButton.ImageTransparentColor = Color.Magenta;
 sourceSplitButton.Name = ResourceStrings.Lookup(328543940);
 sourceSplitButton.Size = new System.Drawing.Size(64, 64);
@@ -1053,7 +1053,7 @@ sourcePreviewItem.Text = ResourceStrings.Lookup(328541564);
 sourcePreviewItem.Click += new EventHandler(previewFilesMenuItem_Click);
 toolStripSeparator2.Name = ResourceStrings.Lookup(328544189);
 toolStripSeparator2.Size = new System.Drawing.Size(6, 67);
-settingsButton.Image = (Image)Resources2.dy();
+settingsButton.Image = Resources2.dy();
 settingsButton.ImageTransparentColor = Color.Magenta;
 settingsButton.Name = ResourceStrings.Lookup(328544148);
 settingsButton.Size = new System.Drawing.Size(52, 64);
@@ -1087,7 +1087,7 @@ findCloseButton.Click += new EventHandler(findCloseButton_Click);
 findSeparator1.Name = ResourceStrings.Lookup(328544066);
 findSeparator1.Size = new System.Drawing.Size(6, 25);
 matchCaseButton.CheckOnClick = true;
-matchCaseButton.Image = (Image)Resources2.du();
+matchCaseButton.Image = Resources2.du();
 matchCaseButton.ImageTransparentColor = Color.Magenta;
 matchCaseButton.Name = ResourceStrings.Lookup(328542395);
 matchCaseButton.Size = new System.Drawing.Size(85, 22);
@@ -1096,13 +1096,13 @@ matchCaseButton.CheckedChanged += new EventHandler(matchCaseButton_CheckedChange
 findSeparator2.Name = ResourceStrings.Lookup(328542443);
 findSeparator2.Size = new System.Drawing.Size(6, 25);
 findResultLabel.ForeColor = System.Drawing.Color.Red;
-findResultLabel.Image = (Image)Resources2.dr();
+findResultLabel.Image = Resources2.dr();
 findResultLabel.Name = ResourceStrings.Lookup(328542400);
 findResultLabel.Size = new System.Drawing.Size(105, 22);
 findResultLabel.Text = ResourceStrings.Lookup(328542243);
 findPreviousButton.Alignment = ToolStripItemAlignment.Right;
 findPreviousButton.Enabled = false;
-findPreviousButton.Image = (Image)Resources2.dt();
+findPreviousButton.Image = Resources2.dt();
 findPreviousButton.ImageTransparentColor = Color.Magenta;
 findPreviousButton.Name = ResourceStrings.Lookup(328542260);
 findPreviousButton.Size = new System.Drawing.Size(85, 22);
@@ -1110,7 +1110,7 @@ findPreviousButton.Text = ResourceStrings.Lookup(328542312);
 findPreviousButton.Click += new EventHandler(findPreviousButton_Click);
 findNextButton.Alignment = ToolStripItemAlignment.Right;
 findNextButton.Enabled = false;
-findNextButton.Image = (Image)Resources2.ds();
+findNextButton.Image = Resources2.ds();
 findNextButton.ImageTransparentColor = Color.Magenta;
 findNextButton.Name = ResourceStrings.Lookup(328542329);
 findNextButton.Size = new System.Drawing.Size(85, 22);
@@ -1158,7 +1158,7 @@ ResumeLayout(false);
 /// Writes the document to one file and, if asked, reports success; any exception is shown as a
 /// failure message instead of propagating, and false is returned.
 /// </summary>
-private bool RichBoxInfo(string filename, bool showMessage)
+private bool SaveToFile(string filename, bool showMessage)
 {
 try
 {
@@ -1207,7 +1207,7 @@ richTextBox.Focus();
 /// content at the caret. When silent is set, errors are swallowed without a message, which the
 /// start-up auto-load relies on when the file does not yet exist.
 /// </summary>
-private void RichBoxInfo(string[] filenames, bool silent, bool insert)
+private void LoadFiles(string[] filenames, bool silent, bool insert)
 {
 try
 {
@@ -1221,8 +1221,8 @@ bool separate = false;
 StringBuilder builder = new StringBuilder();
 // A hidden RichTextBox is used only to turn RTF files into plain text; colours in the loaded files
 // are not kept.
-RichTextBox richTextBox = new RichTextBox();
-foreach (string str in filenames)
+RichTextBox rtfBox = new RichTextBox();
+foreach (string filename in filenames)
 {
 // From the second file onward, a separator line is placed before the content, so files a, b and c
 // become a, separator line, b, separator line, c.
@@ -1234,24 +1234,24 @@ else
 {
 separate = true;
 }
-if (str.ToLower().EndsWith(".rtf"))
+if (filename.ToLower().EndsWith(".rtf"))
 {
-richTextBox.LoadFile(str, RichTextBoxStreamType.RichText);
-builder.Append(richTextBox.Text);
+rtfBox.LoadFile(filename, RichTextBoxStreamType.RichText);
+builder.Append(rtfBox.Text);
 }
 else
 {
-StreamReader streamReader = new StreamReader(str, Encoding.Default);
+StreamReader streamReader = new StreamReader(filename, Encoding.Default);
 builder.Append(streamReader.ReadToEnd());
 streamReader.Close();
 }
 }
-richTextBox.Dispose();
+rtfBox.Dispose();
 if (insert)
 {
 // In insert mode the block is wrapped in separators on both sides and left selected after
 // insertion.
-GoToBottom(MoneyMEMO.Properties.Settings.Default.SepReSep + builder.ToString() + MoneyMEMO.Properties.Settings.Default.SepReSep, true);
+InsertAtCaret(MoneyMEMO.Properties.Settings.Default.SepReSep + builder.ToString() + MoneyMEMO.Properties.Settings.Default.SepReSep, true);
 }
 else
 {
@@ -1285,16 +1285,16 @@ richTextBox.Focus();
 /// wrapped in separators, as file loading does. When the clipboard holds no text format, nothing
 /// changes.
 /// </summary>
-private void CpClipboard(bool clipText)
+private void LoadClipboard(bool insert)
 {
 IDataObject dataObject = Clipboard.GetDataObject();
 if (dataObject.GetDataPresent(DataFormats.Text))
 {
 string str = (string) dataObject.GetData(DataFormats.Text);
 textChangedEnabled = false;
-if (clipText)
+if (insert)
 {
-GoToBottom(MoneyMEMO.Properties.Settings.Default.SepReSep + str + MoneyMEMO.Properties.Settings.Default.SepReSep, true);
+InsertAtCaret(MoneyMEMO.Properties.Settings.Default.SepReSep + str + MoneyMEMO.Properties.Settings.Default.SepReSep, true);
 }
 else
 {
@@ -1323,21 +1323,19 @@ MessageBox.Show(ResourceStrings.Lookup(328542517) + path + ResourceStrings.Looku
 }
 
 /// <summary>
-/// Despite its name, it inserts text at the caret, first removing any selected text. With selection
-/// set, the inserted text stays selected; otherwise the caret moves to just after it. Rebuilding
-/// Text drops all colouring, so it always ends with a full recolour.
+/// Inserts text at the caret, first removing any selected text. With selection set, the inserted
+/// text stays selected; otherwise the caret moves to just after it. Rebuilding Text drops all
+/// colouring, so it always ends with a full recolour.
 /// </summary>
-private void GoToBottom(string text, bool selection)
+private void InsertAtCaret(string text, bool selection)
 {
 textChangedEnabled = false;
 if (richTextBox.SelectionLength > 0)
 {
 richTextBox.SelectedText = string.Empty;
 }
-int selectionStart;
-// The caret position is read as an argument, before the Text setter replaces the content, so it is
-// still the caret position from before the edit.
-this.richTextBox.Text = this.richTextBox.Text.Insert(selectionStart = richTextBox.SelectionStart, text);
+int selectionStart = richTextBox.SelectionStart;
+this.richTextBox.Text = this.richTextBox.Text.Insert(selectionStart, text);
 if (selection)
 {
 richTextBox.Select(selectionStart, text.Length);
@@ -1352,12 +1350,12 @@ this.trackWindowSize = true;
 }
 
 /// <summary>
-/// Recolours the text and recomputes the status totals. With initNotification set, the whole text
+/// Recolours the text and recomputes the status totals. With recolorAll set, the whole text
 /// is reset to OtherColor and every match is coloured. Otherwise only the stretch between the "^-"
 /// markers around the caret is reset, and only matches with no "^-" between them and the caret are
 /// recoloured. The totals are always summed over the whole text.
 /// </summary>
-private void richTextBox_TextChanged(bool initNotification)
+private void richTextBox_TextChanged(bool recolorAll)
 {
 selectionStatsEnabled = textChangedEnabled = false;
 try
@@ -1365,7 +1363,7 @@ try
 double income = 0;
 double expense = 0;
 int selectionStart = this.richTextBox.SelectionStart;
-if (initNotification)
+if (recolorAll)
 {
 richTextBox.SelectAll();
 richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
@@ -1398,7 +1396,7 @@ for (int i = 0; i < matchCollection.Count; i++)
 {
 // The gap between the match start and the caret is searched for "^-"; if there is none, both lie
 // in the same section and the match is recoloured.
-if (initNotification || (richTextBox.Text.Substring((matchCollection[i].Index < selectionStart) ? matchCollection[i].Index : selectionStart, Math.Abs(matchCollection[i].Index - selectionStart)).IndexOf("^-") == -1))
+if (recolorAll || (richTextBox.Text.Substring((matchCollection[i].Index < selectionStart) ? matchCollection[i].Index : selectionStart, Math.Abs(matchCollection[i].Index - selectionStart)).IndexOf("^-") == -1))
 {
 richTextBox.Select(matchCollection[i].Index, matchCollection[i].Length);
 richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.InputColor;
@@ -1410,29 +1408,27 @@ richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
 // The amount is the first RegexBasic match within the entry, converted with the current culture.
 // If RegexBasic finds nothing, the indexer throws; the event wrapper then shows the error in the
 // status label.
-MatchCollection matchCollection2 = new Regex(MoneyMEMO.Properties.Settings.Default.RegexBasic).Matches(matchCollection[i].Value);
-income += Convert.ToDouble(matchCollection2[0].Value);
+income += Convert.ToDouble(new Regex(MoneyMEMO.Properties.Settings.Default.RegexBasic).Matches(matchCollection[i].Value)[0].Value);
 }
 // Expense entries are found, coloured and summed in the same way using SharedState.OutputPattern
 // and OutputColor.
 matchCollection = new Regex(SharedState.OutputPattern).Matches(richTextBox.Text);
 for (int j = 0; j < matchCollection.Count; j++)
 {
-if (initNotification || (richTextBox.Text.Substring((matchCollection[j].Index < selectionStart) ? matchCollection[j].Index : selectionStart, Math.Abs(matchCollection[j].Index - selectionStart)).IndexOf("^-") == -1))
+if (recolorAll || (richTextBox.Text.Substring((matchCollection[j].Index < selectionStart) ? matchCollection[j].Index : selectionStart, Math.Abs(matchCollection[j].Index - selectionStart)).IndexOf("^-") == -1))
 {
 richTextBox.Select(matchCollection[j].Index, matchCollection[j].Length);
 richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OutputColor;
 richTextBox.Select(matchCollection[j].Index + matchCollection[j].Length, 0);
 richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.OtherColor;
 }
-MatchCollection matchCollection3 = new Regex(MoneyMEMO.Properties.Settings.Default.RegexBasic).Matches(matchCollection[j].Value);
-expense += Convert.ToDouble(matchCollection3[0].Value);
+expense += Convert.ToDouble(new Regex(MoneyMEMO.Properties.Settings.Default.RegexBasic).Matches(matchCollection[j].Value)[0].Value);
 }
 // Stamps matching RegexDateTime are only coloured and never counted.
 matchCollection = new Regex(MoneyMEMO.Properties.Settings.Default.RegexDateTime).Matches(richTextBox.Text);
 for (int k = 0; k < matchCollection.Count; k++)
 {
-if (initNotification || (richTextBox.Text.Substring((matchCollection[k].Index < selectionStart) ? matchCollection[k].Index : selectionStart, Math.Abs(matchCollection[k].Index - selectionStart)).IndexOf("^-") == -1))
+if (recolorAll || (richTextBox.Text.Substring((matchCollection[k].Index < selectionStart) ? matchCollection[k].Index : selectionStart, Math.Abs(matchCollection[k].Index - selectionStart)).IndexOf("^-") == -1))
 {
 richTextBox.Select(matchCollection[k].Index, matchCollection[k].Length);
 richTextBox.SelectionColor = MoneyMEMO.Properties.Settings.Default.TimeColor;
@@ -1492,18 +1488,18 @@ new AboutForm().ShowDialog();
 private void settingsMenuItem_Click(object sender, EventArgs e)
 {
 SettingsForm settingsForm = new SettingsForm(base.Opacity);
-string SepReSep = MoneyMEMO.Properties.Settings.Default.SepReSep;
+string oldSeparator = MoneyMEMO.Properties.Settings.Default.SepReSep;
 settingsForm.ShowDialog();
 if (settingsForm.WasApplied())
 {
 base.Opacity = MoneyMEMO.Properties.Settings.Default.Opacity;
 this.richTextBox.BackColor = MoneyMEMO.Properties.Settings.Default.BackColor;
 this.richTextBox.WordWrap = MoneyMEMO.Properties.Settings.Default.WordWrap;
-if (SepReSep != MoneyMEMO.Properties.Settings.Default.SepReSep)
+if (oldSeparator != MoneyMEMO.Properties.Settings.Default.SepReSep)
 {
 if (MessageBox.Show("分隔符有所改变，有必要将文档中已存在的分隔符都进行更改吗？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 {
-this.richTextBox.Text = this.richTextBox.Text.Replace(SepReSep, MoneyMEMO.Properties.Settings.Default.SepReSep);
+this.richTextBox.Text = this.richTextBox.Text.Replace(oldSeparator, MoneyMEMO.Properties.Settings.Default.SepReSep);
 MessageBox.Show("替换已完成.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 }
 }
@@ -1560,11 +1556,11 @@ if (MoneyMEMO.Properties.Settings.Default.AutoSaveDefault)
 {
 // The load is silent, so a missing auto-save file on first run leaves the box empty without a
 // message.
-RichBoxInfo(new string[] { MoneyMEMO.Properties.Settings.Default.ApplicationPath + MoneyMEMO.Properties.Settings.Default.AutoSaveDefaultFileName }, true, false);
+LoadFiles(new string[] { MoneyMEMO.Properties.Settings.Default.ApplicationPath + MoneyMEMO.Properties.Settings.Default.AutoSaveDefaultFileName }, true, false);
 }
 else
 {
-RichBoxInfo(new string[] { MoneyMEMO.Properties.Settings.Default.AutoSavePath }, true, false);
+LoadFiles(new string[] { MoneyMEMO.Properties.Settings.Default.AutoSavePath }, true, false);
 }
 textChangedEnabled = true;
 richTextBox_TextChanged(true);
@@ -1594,7 +1590,7 @@ archive = true;
 }
 // After a Yes answer the user still picks the archive file; only a save that succeeds clears the
 // document, which starts the new period empty.
-if (archive && saveFileDialog.ShowDialog() == DialogResult.OK && RichBoxInfo(saveFileDialog.FileName, true))
+if (archive && saveFileDialog.ShowDialog() == DialogResult.OK && SaveToFile(saveFileDialog.FileName, true))
 {
 richTextBox.Text = string.Empty;
 }
@@ -1620,11 +1616,11 @@ if (MoneyMEMO.Properties.Settings.Default.AutoSave && saveOnExit)
 {
 if (MoneyMEMO.Properties.Settings.Default.AutoSaveDefault)
 {
-RichBoxInfo(MoneyMEMO.Properties.Settings.Default.ApplicationPath + MoneyMEMO.Properties.Settings.Default.AutoSaveDefaultFileName, false);
+SaveToFile(MoneyMEMO.Properties.Settings.Default.ApplicationPath + MoneyMEMO.Properties.Settings.Default.AutoSaveDefaultFileName, false);
 }
 else
 {
-RichBoxInfo(MoneyMEMO.Properties.Settings.Default.AutoSavePath, false);
+SaveToFile(MoneyMEMO.Properties.Settings.Default.AutoSavePath, false);
 }
 }
 MoneyMEMO.Properties.Settings.Default.LastModified = DateTime.Now;
@@ -1636,36 +1632,36 @@ private void insertDate_Click(object sender, EventArgs e)
 // Builds a bracketed date from a formatted year, month and day joined by a separator string. The
 // brackets let the stamp match RegexDateTime and let the tag list strip exactly one character from
 // each end.
-GoToBottom("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140)) + "]", false);
+InsertAtCaret("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140)) + "]", false);
 }
 
 private void insertTime_Click(object sender, EventArgs e)
 {
 // Same bracketed layout for hour, minute and second, using a separate time separator string.
-GoToBottom("[" + DateTime.Now.Hour.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Minute.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Second.ToString(ResourceStrings.Lookup(328536140)) + "]", false);
+InsertAtCaret("[" + DateTime.Now.Hour.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Minute.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Second.ToString(ResourceStrings.Lookup(328536140)) + "]", false);
 }
 
 private void insertWeekday_Click(object sender, EventArgs e)
 {
 // The weekday name comes from the current culture's DateTimeFormat.
-GoToBottom("[" + CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DateTime.Now.DayOfWeek) + "]", false);
+InsertAtCaret("[" + CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DateTime.Now.DayOfWeek) + "]", false);
 }
 
 private void insertDateTime_Click(object sender, EventArgs e)
 {
-GoToBottom("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140))
+InsertAtCaret("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140))
 + ResourceStrings.Lookup(328543106) + DateTime.Now.Hour.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Minute.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Second.ToString(ResourceStrings.Lookup(328536140)) + "]", false);
 }
 
 private void insertDateWeekday_Click(object sender, EventArgs e)
 {
-GoToBottom("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140))
+InsertAtCaret("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140))
 + ResourceStrings.Lookup(328543106) + CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DateTime.Now.DayOfWeek) + "]", false);
 }
 
 private void insertDateTimeWeekday_Click(object sender, EventArgs e)
 {
-GoToBottom("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140))
+InsertAtCaret("[" + DateTime.Now.Year.ToString(ResourceStrings.Lookup(328536185)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Month.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328536180) + DateTime.Now.Day.ToString(ResourceStrings.Lookup(328536140))
 + ResourceStrings.Lookup(328543106) + DateTime.Now.Hour.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Minute.ToString(ResourceStrings.Lookup(328536140)) + ResourceStrings.Lookup(328543114) + DateTime.Now.Second.ToString(ResourceStrings.Lookup(328536140))
 + ResourceStrings.Lookup(328543106) + CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DateTime.Now.DayOfWeek) + "]", false);
 }
@@ -1703,7 +1699,7 @@ private void openMenuItem_Click(object sender, EventArgs e)
 {
 if (openFileDialog.ShowDialog() == DialogResult.OK)
 {
-RichBoxInfo(openFileDialog.FileNames, false, false);
+LoadFiles(openFileDialog.FileNames, false, false);
 }
 }
 
@@ -1711,13 +1707,13 @@ private void saveMenuItem_Click(object sender, EventArgs e)
 {
 if (saveFileDialog.ShowDialog() == DialogResult.OK)
 {
-RichBoxInfo(saveFileDialog.FileName, true);
+SaveToFile(saveFileDialog.FileName, true);
 }
 }
 
 private void loadClipboardMenuItem_Click(object sender, EventArgs e)
 {
-CpClipboard(false);
+LoadClipboard(false);
 }
 
 /// <summary>
@@ -1866,7 +1862,7 @@ searchEnabled = selectionStatsEnabled = false;
 int selectionStart = richTextBox.SelectionStart, selectionLength = richTextBox.SelectionLength;
 string str = this.richTextBox.Text;
 string text = findTextBox.Text;
-bool @checked = matchCaseButton.Checked;
+bool matchCase = matchCaseButton.Checked;
 richTextBox.SelectAll();
 richTextBox.SelectionBackColor = this.richTextBox.BackColor;
 int search;
@@ -1880,7 +1876,7 @@ while (true)
 {
 // Match Case chooses ordinal or ordinal case-insensitive comparison; advancing by the search
 // length makes the matches non-overlapping, so "aa" in "aaaa" is found at 0 and 2 only.
-if ((search = str.IndexOf(text, search, @checked ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase)) == -1)
+if ((search = str.IndexOf(text, search, matchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase)) == -1)
 {
 break;
 }
@@ -2009,7 +2005,7 @@ richTextBox.Focus();
 
 private void insertSeparator_Click(object sender, EventArgs e)
 {
-GoToBottom(MoneyMEMO.Properties.Settings.Default.SepReSep, false);
+InsertAtCaret(MoneyMEMO.Properties.Settings.Default.SepReSep, false);
 }
 
 /// <summary>
@@ -2033,7 +2029,7 @@ DatePickerForm datePicker = new DatePickerForm(DateTime.Now);
 datePicker.ShowDialog();
 if (datePicker.IsAccepted())
 {
-GoToBottom("[" + datePicker.GetSelectedDate() + "]", false);
+InsertAtCaret("[" + datePicker.GetSelectedDate() + "]", false);
 }
 else
 {
@@ -2080,7 +2076,7 @@ richTextBox.Focus();
 }
 
 /// <summary>
-/// Reads the chosen files the same way RichBoxInfo does, but joins them without a line break after
+/// Reads the chosen files the same way LoadFiles does, but joins them without a line break after
 /// the separator and only shows the result in a ReportForm; the document is not changed.
 /// </summary>
 private void previewFilesMenuItem_Click(object sender, EventArgs e)
@@ -2093,9 +2089,9 @@ try
 {
 StringBuilder builder = new StringBuilder();
 bool separate = false;
-RichTextBox richTextBox;
+RichTextBox rtfBox;
 StreamReader streamReader;
-foreach (string str in openFileDialog.FileNames)
+foreach (string filename in openFileDialog.FileNames)
 {
 if (separate)
 {
@@ -2105,16 +2101,16 @@ else
 {
 separate = true;
 }
-if (str.ToLower().EndsWith(".rtf"))
+if (filename.ToLower().EndsWith(".rtf"))
 {
-richTextBox = new RichTextBox();
-richTextBox.LoadFile(str, RichTextBoxStreamType.RichText);
-builder.Append(richTextBox.Text);
-richTextBox.Dispose();
+rtfBox = new RichTextBox();
+rtfBox.LoadFile(filename, RichTextBoxStreamType.RichText);
+builder.Append(rtfBox.Text);
+rtfBox.Dispose();
 }
 else
 {
-streamReader = new StreamReader(str, Encoding.Default);
+streamReader = new StreamReader(filename, Encoding.Default);
 builder.Append(streamReader.ReadToEnd());
 streamReader.Close();
 }
@@ -2186,7 +2182,7 @@ this.tagComboBox.SelectedIndex = 0;
 /// </summary>
 private void insertTag_Click(object sender, EventArgs e)
 {
-GoToBottom(MoneyMEMO.Properties.Settings.Default.DefaultCustomTagText, false);
+InsertAtCaret(MoneyMEMO.Properties.Settings.Default.DefaultCustomTagText, false);
 richTextBox.Select(richTextBox.SelectionStart - MoneyMEMO.Properties.Settings.Default.DefaultCustomTagText.Length + 1, MoneyMEMO.Properties.Settings.Default.DefaultCustomTagText.Length - 2);
 }
 
@@ -2216,13 +2212,13 @@ private void appendFilesMenuItem_Click(object sender, EventArgs e)
 {
 if (openFileDialog.ShowDialog() == DialogResult.OK)
 {
-RichBoxInfo(openFileDialog.FileNames, false, true);
+LoadFiles(openFileDialog.FileNames, false, true);
 }
 }
 
 private void appendClipboardMenuItem_Click(object sender, EventArgs e)
 {
-CpClipboard(true);
+LoadClipboard(true);
 }
 
 private void linkMenuItem_Click(object sender, EventArgs e)
