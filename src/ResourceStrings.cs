@@ -13,7 +13,7 @@ using System.Text;
 
 internal static class ResourceStrings
 {
-	private static BinaryReader ReadStringFromBynaryReader;
+	private static BinaryReader reader;
 
 	private static byte[] key;
 
@@ -37,21 +37,21 @@ internal static class ResourceStrings
 		{
 			return value;
 		}
-		if (ReadStringFromBynaryReader == null)
+		if (reader == null)
 		{
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			Assembly callingAssembly = Assembly.GetCallingAssembly();
 			isNETFrameworkAssembly = false;
-			ReadStringFromBynaryReader = new BinaryReader(executingAssembly.GetManifestResourceStream("\u2005\u2004\u2009\u2002\u200B\u2000\u2003\u2009\u200B\u2001\u2007\u2009\u2008"));
+			reader = new BinaryReader(executingAssembly.GetManifestResourceStream("\u2005\u2004\u2009\u2002\u200B\u2000\u2003\u2009\u200B\u2001\u2007\u2009\u2008"));
 			// A header value of zero means a key length follows instead of one shared key.
-			short headerLength = (short)(ReadStringFromBynaryReader.ReadInt16() ^ 13271);
+			short headerLength = (short)(reader.ReadInt16() ^ 13271);
 			if (headerLength == 0)
 			{
-				keyLength = (short)(ReadStringFromBynaryReader.ReadInt16() ^ -11733);
+				keyLength = (short)(reader.ReadInt16() ^ -11733);
 			}
 			else
 			{
-				key = ReadStringFromBynaryReader.ReadBytes(headerLength);
+				key = reader.ReadBytes(headerLength);
 			}
 			AssemblyName name = callingAssembly.GetName();
 			publicKeyToken = name.GetPublicKeyToken();
@@ -61,7 +61,7 @@ internal static class ResourceStrings
 			}
 		}
 		int position = code ^ 328533162;
-		ReadStringFromBynaryReader.BaseStream.Position = position;
+		reader.BaseStream.Position = position;
 		byte[] entryKey;
 		if (key != null)
 		{
@@ -72,15 +72,15 @@ internal static class ResourceStrings
 			short entryKeyLength;
 			if (keyLength == -1)
 			{
-				entryKeyLength = (short)(ReadStringFromBynaryReader.ReadInt16() ^ 30991 ^ position);
+				entryKeyLength = (short)(reader.ReadInt16() ^ 30991 ^ position);
 			}
 			else
 			{
 				entryKeyLength = keyLength;
 			}
-			entryKey = ((entryKeyLength != 0) ? ReadStringFromBynaryReader.ReadBytes(entryKeyLength) : null);
+			entryKey = ((entryKeyLength != 0) ? reader.ReadBytes(entryKeyLength) : null);
 		}
-		int length = ReadStringFromBynaryReader.ReadInt32() ^ position ^ -581870136;
+		int length = reader.ReadInt32() ^ position ^ -581870136;
 		// The top bit marks one byte per character; for example, 0x80000005 means five ASCII
 		// bytes.
 		bool isAscii = (length & int.MinValue) != 0;
@@ -88,7 +88,7 @@ internal static class ResourceStrings
 		{
 			length &= int.MaxValue;
 		}
-		byte[] bytes = XorKeystream.Apply(entryKey, ReadStringFromBynaryReader.ReadBytes(length));
+		byte[] bytes = XorKeystream.Apply(entryKey, reader.ReadBytes(length));
 		if ((publicKeyToken != null) != isNETFrameworkAssembly)
 		{
 			for (int i = 0; i < length; i++)
@@ -120,8 +120,8 @@ internal static class ResourceStrings
 		cache.Add(code, value);
 		if (cache.Count == 470)
 		{
-			ReadStringFromBynaryReader.Close();
-			ReadStringFromBynaryReader = null;
+			reader.Close();
+			reader = null;
 			publicKeyToken = null;
 			key = null;
 		}
