@@ -2139,8 +2139,7 @@ namespace MoneyMEMO
 			c.ShowDialog();
 			if (c.IsAccepted())
 			{
-				// The chosen date, as DatePickerForm formats it, is wrapped in
-				// braces.
+				// The chosen date, as DatePickerForm formats it, is wrapped in braces.
 				insert("{" + c.GetSelectedDate() + "}");
 			}
 			else
